@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonLanguage;
 using CommonClassGrp;
 using System.Threading;
 using System.Windows.Forms;

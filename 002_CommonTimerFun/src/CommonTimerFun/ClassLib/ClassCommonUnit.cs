@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using HotelTransLib;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace CommonTimerFun.ClassLib

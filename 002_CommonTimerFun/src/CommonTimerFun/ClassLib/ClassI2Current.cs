@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonDB;
+using ClassControl = CommonClassGrp.CommonClass;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using CommonDB;
 using System.Data;
-using CommonControl;
+using CommonControl = CommonClassGrp;
 
 namespace CommonTimerFun.ClassLib
 {
@@ -366,7 +366,7 @@ namespace CommonTimerFun.ClassLib
                         double dbsustain = double.Parse(result5[modelselIndex]);
 
                         double dbInfect = double.Parse(dtLED.Rows[0]["DropInfect"].ToString().Trim());
-                        ClassMaxCurDraw.Chart3Power_Limited(chartcur, Convert.ToDouble(dtLED.Rows[0]["MaxCurrent"]), Convert.ToDouble(uiMaxVot), Convert.ToDouble(strcur), lar, small, drop, nearY, dbramp, InfectPoint, dbsustain, dbInfect);
+                        ClassMaxCurDraw.Chart3Power_Limited(chartcur, Convert.ToDouble(dtLED.Rows[0]["MaxCurrent"]), Convert.ToDouble(uiMaxVot), Convert.ToDouble(strcur), "", lar, small, drop, nearY, dbramp, InfectPoint, dbsustain, dbInfect);
 
                         strOpt = (Convert.ToDouble(uiMaxVot) * drop / 100.0).ToString("0.0");
                         float UMaxVot1 = (float)Convert.ToDouble(uiMaxVot);

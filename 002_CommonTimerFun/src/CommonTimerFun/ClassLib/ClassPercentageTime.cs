@@ -1,9 +1,6 @@
-using CommonTimerFun.Class.TimerCommon;
-using CommonTimerFun.Class.TimerManager;
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using CommonTimerFun.UControl.TimerManager.ControlPerTime;
 
 namespace CommonTimerFun.ClassLib
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CommonTimerFun;
-using myTrackBar;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace CommonTimerFun.ClassLib

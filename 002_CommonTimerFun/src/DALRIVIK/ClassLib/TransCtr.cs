@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Resources;
 using System.Globalization;
 
-namespace DALRIVIK.ClassLib
+namespace CommonTimerFun.ClassLib
 {
     public class TransCtr : UserControl
     {
