@@ -433,6 +433,9 @@ namespace TDD_ANPNProgramme
             this.chart2.Series.Add(series1);
             this.chart2.Series.Add(series2);
             this.chart2.Series.Add(series3);
+            // The ClassLib drawing code clears and fills Series[3] and Series[4] as well.
+            this.chart2.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series("Series4"));
+            this.chart2.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series("Series5"));
             // 
             // buttonDrawCur
             // 
@@ -591,6 +594,8 @@ namespace TDD_ANPNProgramme
             resources.ApplyResources(this.pictureBox2, "pictureBox2");
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.TabStop = false;
+            this.pictureBox2.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.pictureBox2.MouseHover += new System.EventHandler(this.pictureBox1_MouseHover);
             // 
             // TDDMain
             // 

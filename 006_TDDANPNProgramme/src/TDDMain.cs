@@ -13,7 +13,8 @@ using CommonTimerFun.ClassLib;
 using ClassLib = CommonTimerFun.ClassLib;
 using Microsoft.Win32;
 using CommonDB;
-using CommonClass;
+using CommonClassGrp;
+using DALRIVIK;
 using System.Globalization;
 
 namespace TDD_ANPNProgramme
@@ -2682,11 +2683,15 @@ namespace TDD_ANPNProgramme
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
+            // The two older dialogs reset the initial boxes of the main window on Default; this
+            // window has no initial fade box. The series' minimum dim bounds every level.
+            ComboBox[] InitBoxes = { comboBoxInDim, comboBoxHold, new ComboBox(), comboBoxTotalTime, comboBoxTotalTimeSecond, comboBoxMidNight };
+            GlobalClass.TimerMindim = cDIMMIN;
             switch (DrawTimer)
             {
                 case 0:
                     this.IsChangeInitDim = true;
-                    TradionalTime FormTradionalTime = new TradionalTime(this.chart2, this, IsOpenDim, cDIMMIN);
+                    TradionalTime FormTradionalTime = new TradionalTime(this.chart2, this, IsOpenDim, InitBoxes);
                     FormTradionalTime.ShowDialog();
                     break;
                 case 1:             
@@ -2694,7 +2699,7 @@ namespace TDD_ANPNProgramme
                     FormAdaptMidNight.ShowDialog();
                     break;
                 case 2:
-                    AdaptPercentage FormAdaptPercentage = new AdaptPercentage(chart2, this, IsOpenDim, cDIMMIN);
+                    AdaptPercentage FormAdaptPercentage = new AdaptPercentage(chart2, this, IsOpenDim, InitBoxes);
                     FormAdaptPercentage.ShowDialog();
                     break;
                 case 3:
@@ -2799,13 +2804,13 @@ namespace TDD_ANPNProgramme
         {
             if (btnChinese.Text == "中文界面")
             {
-                TransCtr.IsEnglish = false;
+                TransCtr.Languageflag = 1;
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
             }
             else
             {
 
-                TransCtr.IsEnglish = true;
+                TransCtr.Languageflag = 0;
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("");   
             }
             // ApplyResources resets the form title and button texts from the resources, so the
@@ -2814,13 +2819,13 @@ namespace TDD_ANPNProgramme
             this.Text += version;
             if (IsOffLine)
             {
-                btnReadDriver.Text = CommonClass.TransCtr.Translate("Read Programmer");
-                btnWriteDriver.Text = CommonClass.TransCtr.Translate("Write Programmer");
+                btnReadDriver.Text = TransCtr.Translate("Read Programmer");
+                btnWriteDriver.Text = TransCtr.Translate("Write Programmer");
             }
             else
             {
-                btnReadDriver.Text = CommonClass.TransCtr.Translate("Read Driver");
-                btnWriteDriver.Text = CommonClass.TransCtr.Translate("Write to Driver");
+                btnReadDriver.Text = TransCtr.Translate("Read Driver");
+                btnWriteDriver.Text = TransCtr.Translate("Write to Driver");
             }
         }
 

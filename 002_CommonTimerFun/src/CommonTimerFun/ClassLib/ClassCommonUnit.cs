@@ -382,6 +382,15 @@ namespace CommonTimerFun.ClassLib
         }
 
         /// <summary>
+        /// 16进制转负数：NegativeToHexString 的反向，80..FF 读作 -128..-1
+        /// </summary>
+        public static int HexStringToNegative(string strNumber)
+        {
+            int iNumber = Convert.ToInt32(strNumber, 16);
+            return iNumber > 127 ? iNumber - 256 : iNumber;
+        }
+
+        /// <summary>
         /// 时间转换绘制当前时间
         /// </summary>
         /// <param name="Hours">小时</param>
