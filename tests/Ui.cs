@@ -37,17 +37,43 @@ namespace Tests
         }
 
         /// <summary>Runs act on the next window other than TDDMain that opens, then closes it.</summary>
-        public static void OnDialog(Action<Form> act)
+        public static void OnDialog(Action<Form> act, string typeName = null)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form d = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is TDDMain) && f.Visible);
+                Form d = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is TDDMain) && f.Visible && (typeName == null || f.GetType().Name == typeName));
                 if (d == null) return;
                 t.Stop();
                 try { act(d); } finally { d.Close(); }
             };
             t.Start();
+        }
+
+        /// <summary>Answers the next file dialog with path, as a person types it and presses Save or Open.</summary>
+        public static void ChooseFile(string path)
+        {
+            OnDialog(d =>
+            {
+                Control[] all = Flatten(d).ToArray();
+                all.OfType<ComboBox>().First(c => c.Text == "Default").Text = path;
+                all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }, "DialogForm");
+        }
+
+        /// <summary>Collects the text of the next message box and closes it.</summary>
+        public static void OnMessage(System.Collections.Generic.List<string> messages)
+        {
+            OnDialog(d => messages.Add(Get<string>(d, "msgbox_text")), "MessageBoxForm");
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Flatten(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in Flatten(x)) yield return y;
+            }
         }
 
         public static T Get<T>(object o, string name)

@@ -15,14 +15,15 @@ namespace CommonTimerFun.ClassLib
     {
 
         /// <summary>
-        /// Picks the writer by DrawFlag: 0 for clock times, 1 for midnight, 2 for percentage. Any
-        /// other value writes nothing.
+        /// Picks the writer by DrawFlag: 0 and 3 (step) for clock times, 1 for midnight, 2 for
+        /// percentage. Any other value writes nothing.
         /// </summary>
         public static void FileSaveTimer(int DrawFlag, string filename)
         {
             switch (DrawFlag)
             {
                 case 0:
+                case 3:
                     {
                         FileSaveTrationalTimer(filename);
                         break;
