@@ -20,14 +20,14 @@ namespace communication
         public bool offlineflag = false;
 
         /// <summary>
-        /// 设定串口：名称、校验位、数据位、停止位（9600 波特）
+        /// 设定串口：名称、起始位（总是 1）、数据位、停止位；9600 波特，无校验
         /// </summary>
-        public void Setcom(string PortName, int Parity, int DataBits, int StopBits)
+        public void Setcom(string PortName, int StartBits, int DataBits, int StopBits)
         {
             Close_port();
             port.PortName = PortName;
             port.BaudRate = 9600;
-            port.Parity = (Parity)Parity;
+            port.Parity = Parity.None;
             port.DataBits = DataBits;
             port.StopBits = (StopBits)StopBits;
             port.WriteTimeout = 1000;
