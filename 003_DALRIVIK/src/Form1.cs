@@ -1,5 +1,4 @@
 using CydeTec;
-using Communication;
 using CommonTimerFun;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using CommonDB;
-using TrackBarEx;
 namespace DALRIVIK
 {
     public class Form1 : Form

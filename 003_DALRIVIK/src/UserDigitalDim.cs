@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ClassControl = CommonClassGrp.CommonClass;
 using CommonTimerFun.ClassLib;
 
 namespace DALRIVIK
@@ -377,7 +378,7 @@ namespace DALRIVIK
             {
                 uTmpValue = "1";
             }
-            CommonTimerFun.ClassLib.ClassRorWINI.WritePrivateProfileString("BasSetting", "DigPowerMy", uTmpValue, filename);
+            CommonClassGrp.ClassRorWINI.WritePrivateProfileString("BasSetting", "DigPowerMy", uTmpValue, filename);
 
             for (int i = 1; i <= 3; i++)
             {
@@ -386,7 +387,7 @@ namespace DALRIVIK
                 else if (i == 2) { if (checkBxEnCH2Power.Checked) { uTmpValue = "1"; } }
                 else { if (checkBxEnCH3Power.Checked) { uTmpValue = "1"; } }
 
-                CommonTimerFun.ClassLib.ClassRorWINI.WritePrivateProfileString("BasSetting", "DigPowerCH" + i.ToString() + "En", uTmpValue, filename);
+                CommonClassGrp.ClassRorWINI.WritePrivateProfileString("BasSetting", "DigPowerCH" + i.ToString() + "En", uTmpValue, filename);
 
                 uTmpValue = "";
                 if (i == 1)
@@ -417,7 +418,7 @@ namespace DALRIVIK
                     else { uTmpValue = trackBarExCH3Power.Value.ToString(); }
                 }
 
-                CommonTimerFun.ClassLib.ClassRorWINI.WritePrivateProfileString("BasSetting", "DigPowerCH" + i.ToString() + "Value", uTmpValue, filename);
+                CommonClassGrp.ClassRorWINI.WritePrivateProfileString("BasSetting", "DigPowerCH" + i.ToString() + "Value", uTmpValue, filename);
             }
         }
         /// <summary>
@@ -433,10 +434,10 @@ namespace DALRIVIK
                 {
                     uint uAdr = keypair.Key;
                     string uVal = keypair.Value.ToUpper();
-                    CommonTimerFun.ClassLib.ClassRorWINI.WritePrivateProfileString("EEPROM", "Adr0x" + uAdr.ToString("X2"), uVal, filename);
+                    CommonClassGrp.ClassRorWINI.WritePrivateProfileString("EEPROM", "Adr0x" + uAdr.ToString("X2"), uVal, filename);
                     if (NfcInterfaceEn)
                     {
-                        CommonTimerFun.ClassLib.ClassRorWINI.WritePrivateProfileString("NBLOCK", "SAdr0x" + uAdr.ToString("X4"), uVal, filename);
+                        CommonClassGrp.ClassRorWINI.WritePrivateProfileString("NBLOCK", "SAdr0x" + uAdr.ToString("X4"), uVal, filename);
                     }
                 }
             }

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using ClassControl = CommonClassGrp.CommonClass;
+using CommonClassGrp;
 using CommonTimerFun.ClassLib;
 
 namespace DALRIVIK

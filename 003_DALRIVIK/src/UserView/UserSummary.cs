@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 using CommonTimerFun.ClassLib;
 
-using Common.Language;
 using CommonTimerFun;
+using TransControlCtr = CommonTimerFun.ClassLib.TransCtr;
 
 namespace DALRIVIK.UserView
 {
