@@ -43,6 +43,7 @@ namespace LedDriver
             RegistryKey key = Registry.LocalMachine.CreateSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM");
             string valueName = @"\Device\" + name;
             key.SetValue(valueName, port);
+            key.Flush();
 
             // Reading and writing go through separate streams: Mono writes a read-write stream's
             // read buffer back out to a terminal.
@@ -55,6 +56,7 @@ namespace LedDriver
 
             while (Console.In.Read() >= 0) { }
             key.DeleteValue(valueName, false);
+            key.Flush();
             key.Close();
             if (!socat.HasExited) socat.Kill();
             return 0;
