@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using CommonClassGrp;
 using CommonTimerFun.ClassLib;
 using DALRIVIK;
@@ -18,17 +19,18 @@ namespace DALRIVIKExample
     public class ExampleForm : Form
     {
         public TextBox Input = new TextBox { Width = 300, Text = "64FF32" };
-        public TextBox Output = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Width = 760, Height = 120 };
+        public TextBox Output = new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, Width = 760, Height = 110 };
         public UserDigitalDim DigitalDim = new UserDigitalDim();
         public UserFadeTime FadeTime = new UserFadeTime();
         public UserSummary Summary = new UserSummary(new ItemConditions());
+        public Chart Curve = new Chart();
 
         public ExampleForm()
         {
             Text = "DALRIVIK controls";
-            ClientSize = new Size(780, 520);
+            ClientSize = new Size(1000, 640);
             CommonClass.lstFunctions.AddRange(new[] { "DigPow", "DigPowCH2", "DigPowCH3", "FadeTime" });
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 64 };
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 96 };
             buttons.Controls.Add(Input);
             Add(buttons, "Form1", () => new Form1().Show());
             Add(buttons, "Set levels", () => DigitalDim.SetDimPowerValue(Input.Text));
@@ -53,8 +55,35 @@ namespace DALRIVIKExample
                 GlobalClass.lstClsSuyInfo.Add(item);
                 Summary.setItemConditions();
             });
-            var controls = new FlowLayoutPanel { Dock = DockStyle.Fill };
-            controls.Controls.AddRange(new Control[] { DigitalDim, FadeTime, Summary });
+            // Library calls: the argument is split at ';'.
+            Add(buttons, "Channel limit", () =>
+            {
+                var box = new ComboBox { Text = Arg(0) };
+                Show(ClassI2Current.LimitChannelCur(2, ref box, true, double.Parse(Arg(1)), 25));
+            });
+            Add(buttons, "Channel curve", () =>
+            {
+                string current = "", maxVot = "", recVot = "", operVot = "";
+                bool drawn = ClassI2Current.ChartChannelCurDraw(int.Parse(Arg(1)), Arg(0), Arg(2), ref Curve, ref current, ref maxVot, ref recVot, ref operVot);
+                Show("drawn " + drawn + ": max " + maxVot + " V, recommended " + recVot + " V, operating " + operVot + " V");
+            });
+            Add(buttons, "Cold/warm EEPROM", () => Show(ColorClass.WriteUIColdData(Arg(0), int.Parse(Arg(1)))));
+            Add(buttons, "Result code", () => Show(CommonUtils.GetEnumDesc((ReasultCode)int.Parse(Arg(0)))));
+            Add(buttons, "NFC errors", () =>
+            {
+                var records = new Dictionary<uint, string>();
+                bool found = new NfcComErr().FindErrInfo(Arg(0), Arg(1), ref records);
+                Show("found " + found + ": " + string.Join(" ", records.Select(kv => "0x" + kv.Key.ToString("X") + "=" + kv.Value)));
+            });
+            Add(buttons, "Midpoint offset", () =>
+                Show((ClassTimeShift.GetMidpointOffset(false, Arg(3) == "1", int.Parse(Arg(0)), double.Parse(Arg(1)), double.Parse(Arg(2))) * 1440).ToString("0.0") + " min"));
+            Add(buttons, "Hex", () => Show(CovertClass.ConvertHexValue(Arg(0), true) + " / " + CovertClass.ConvertReadData(Arg(0), true)));
+            Curve.ChartAreas.Add(new ChartArea());
+            Curve.Legends.Add(new Legend());
+            for (int i = 0; i < 5; i++) Curve.Series.Add("Series" + i);
+            Curve.Size = new Size(420, 200);
+            var controls = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            controls.Controls.AddRange(new Control[] { DigitalDim, Curve, FadeTime, Summary });
             Output.Dock = DockStyle.Bottom;
             Controls.Add(controls);
             Controls.Add(buttons);
@@ -70,6 +99,12 @@ namespace DALRIVIKExample
                 catch (Exception ex) { Show(ex.GetType().Name + ": " + ex.Message); }
             };
             parent.Controls.Add(b);
+        }
+
+        string Arg(int i)
+        {
+            string[] parts = Input.Text.Split(';');
+            return i < parts.Length ? parts[i] : "";
         }
 
         new void Show(string text)
