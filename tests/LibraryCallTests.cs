@@ -41,6 +41,19 @@ namespace Tests
             Assert.Equal("48.5", operVot);
             Assert.NotEmpty(chart.Series[2].Points);
             Assert.False(ClassI2Current.ChartChannelCurDraw(3, "ANPN150-210mA", "1.05", ref chart, ref current, ref maxVot, ref recVot, ref operVot));
+
+            // Multi-channel series keep one entry a model in the series row's ';' lists.
+            string uiMaxVot = "";
+            Assert.True(ClassMulCurrent.ChartChannelCurDraw(1, "TDD-ANPN150 Series", "ANPN150-210mA", "1.4", ref uiMaxVot, ref chart, ref current, ref maxVot, ref recVot, ref operVot));
+            Assert.Equal("57.0", uiMaxVot);
+            Assert.Equal("48.5", operVot);
+            Assert.Equal("2.1", current);
+            Assert.False(ClassMulCurrent.ChartChannelCurDraw(5, "TDD-ANPN150 Series", "ANPN150-210mA", "1.4", ref uiMaxVot, ref chart, ref current, ref maxVot, ref recVot, ref operVot));
+
+            double drawCurrent = 0;
+            ClassVotDraw.Chart3Power_Limited(chart, 20, new ItemConditions { ItemLedPower = 100, ItemMaxVol = 24, ItemMinVot = 12 }, ref drawCurrent);
+            Assert.Equal(5, drawCurrent, 6);
+            Assert.Equal(2 * 121 + 2, chart.Series[0].Points.Count);
         }
 
         [Fact]
