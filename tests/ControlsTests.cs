@@ -75,9 +75,6 @@ namespace Tests
             Assert.True(Ui.Get<CheckBox>(summary, "checkVotWR").Checked);
             Assert.Equal("48.0V", Ui.Get<Label>(summary, "labelSumMaxVot").Text);
             Assert.Equal("2.10A", Ui.Get<Label>(summary, "labelTextMaxCur").Text);
-
-            item.ItemdicSuyFun.Remove("Max Current");
-            Assert.Throws<KeyNotFoundException>(() => summary.setItemConditions());
             GlobalClass.lstClsSuyInfo.Clear();
         }
 

@@ -79,12 +79,13 @@ namespace Tests
         public void NfcErrorRecordsAreFoundInTheirFile()
         {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "[04A1B2]\r\nErr0x1F=Overheat\r\nErr0x02=Open circuit\r\n[Other]\r\nErr0x03=x\r\n");
+            File.WriteAllText(path, "[04A1B2]\r\nErr0x1F=Overheat\r\nErr0x02=Open circuit\r\n[Other]\r\nErr0x03=x\r\nErr0x0B=\r\n");
             var records = new Dictionary<uint, string>();
             Assert.True(new NfcComErr().FindErrInfo(path, "04A1B2", ref records));
             Assert.Equal(new Dictionary<uint, string> { { 0x1F, "Overheat" }, { 0x02, "Open circuit" } }, records);
             File.AppendAllText(path, "[Bad]\r\nNoId=1\r\n");
             Assert.False(new NfcComErr().FindErrInfo(path, "Bad", ref records));
+            Assert.False(new NfcComErr().FindErrInfo(path, "Other", ref records));
             Assert.False(new NfcComErr().FindErrInfo(path + ".missing", "04A1B2", ref records));
             Assert.Equal(new List<string> { "Err0x1F", "Err0x02" }, ClassRorWINI.ReadKeys("04A1B2", path));
             File.Delete(path);

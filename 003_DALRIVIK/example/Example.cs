@@ -107,7 +107,7 @@ namespace DALRIVIKExample
             return i < parts.Length ? parts[i] : "";
         }
 
-        new void Show(string text)
+        void Show(string text)
         {
             Output.AppendText(text + Environment.NewLine);
         }

@@ -37,6 +37,8 @@ namespace LedDriver
             if (Array.IndexOf(args, "--bad-pointer") >= 0) driver[0x3E] = 0x10;
 
             string port = "/tmp/tty" + name, device = port + ".dev";
+            File.Delete(port);
+            File.Delete(device);
             Process socat = Process.Start(new ProcessStartInfo("socat",
                 "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + device) { UseShellExecute = false });
             for (int i = 0; i < 100 && !(File.Exists(port) && File.Exists(device)); i++) Thread.Sleep(50);

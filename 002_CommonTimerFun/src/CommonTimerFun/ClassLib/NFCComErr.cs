@@ -10,7 +10,7 @@ namespace CommonTimerFun.ClassLib
         /// Loads every key of section UidStr from the settings file at Filepath into DicErrRecord,
         /// keyed by the hex number after "0x" in the key name. The dictionary is cleared first, so
         /// on any false return it holds only the entries added before the failure. It returns false
-        /// for an empty path, a missing file, or a key without "0x".
+        /// for an empty path, a missing file, a key without "0x", or a key whose text is empty.
         /// </summary>
         public bool FindErrInfo(string Filepath, string UidStr, ref Dictionary<UInt32, String> DicErrRecord)
         {
@@ -41,7 +41,7 @@ namespace CommonTimerFun.ClassLib
                         IckX = Convert.ToUInt16(SubStr, 16);
                         //字段内容寻找;
                         string ErrStr = ClassFileSaveTimer.INIGetStringValue(Filepath, UidStr, LstErrItem[i], "");
-                        if (ErrStr != "" || ErrStr != null)
+                        if (ErrStr != "" && ErrStr != null)
                         {
                             //添加到字典里面;
                             DicErrRecord.Add(IckX, ErrStr);
