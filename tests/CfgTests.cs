@@ -42,6 +42,8 @@ namespace Tests
                     GlobalClass.lightLevel3.Dim3 = GlobalClass.lightLevelMidNight3.Dim3 = GlobalClass.lightLevelPercentage3.Dim3 = 70;
                     GlobalClass.lightLevelMidNight2.StopHoldtimeH2 = 21;
                     GlobalClass.lightLevelPercentage2.StopHoldPercent2 = 12;
+                    GlobalClass.lightLevel6.FadtimeM6 = "20";
+                    GlobalClass.lightLevelPercentage6.StopFadPercent6 = 7;
                     Ui.Get<ComboBox>(f, "comboBoxTotalTime").Text = "12H";
                     if (mode == "radioBtnStpDim") Ui.Get<ComboBox>(f, "comboBoxStepNo").Text = "4";
                     if (mode == "radioBtnPWMDim") Ui.Get<ComboBox>(f, "comboBoxPWM").Text = "-";
@@ -55,15 +57,17 @@ namespace Tests
                 GlobalClass.lightLevel3.Dim3 = GlobalClass.lightLevelMidNight3.Dim3 = GlobalClass.lightLevelPercentage3.Dim3 = 40;
                 GlobalClass.lightLevelMidNight2.StopHoldtimeH2 = 19;
                 GlobalClass.lightLevelPercentage2.StopHoldPercent2 = 30;
+                GlobalClass.lightLevel6.FadtimeM6 = "0";
+                GlobalClass.lightLevelPercentage6.StopFadPercent6 = 0;
                 Ui.Run(f =>
                 {
                     Load(f, path);
                     Assert.True(Ui.Get<RadioButton>(f, mode).Checked, mode);
                     Assert.Equal("TDD-ANPN075 Series", Ui.Get<ComboBox>(f, "comSeries").Text);
                     Assert.Equal("ANPN075-105mA", Ui.Get<ComboBox>(f, "comModel").Text);
-                    if (mode == "radioBtnTimer" || mode == "radioBtnStpDim") Assert.Equal(70, GlobalClass.lightLevel3.Dim3);
+                    if (mode == "radioBtnTimer" || mode == "radioBtnStpDim") { Assert.Equal(70, GlobalClass.lightLevel3.Dim3); Assert.Equal("20", GlobalClass.lightLevel6.FadtimeM6); }
                     if (mode == "radioBtnMid") { Assert.Equal(70, GlobalClass.lightLevelMidNight3.Dim3); Assert.Equal(21, GlobalClass.lightLevelMidNight2.StopHoldtimeH2); }
-                    if (mode == "radioBtnPer") { Assert.Equal(70, GlobalClass.lightLevelPercentage3.Dim3); Assert.Equal(12, GlobalClass.lightLevelPercentage2.StopHoldPercent2); }
+                    if (mode == "radioBtnPer") { Assert.Equal(70, GlobalClass.lightLevelPercentage3.Dim3); Assert.Equal(12, GlobalClass.lightLevelPercentage2.StopHoldPercent2); Assert.Equal(7, GlobalClass.lightLevelPercentage6.StopFadPercent6); }
                     if (mode == "radioBtnMid" || mode == "radioBtnPer") Assert.Equal("12H", Ui.Get<ComboBox>(f, "comboBoxTotalTime").Text);
                     if (mode == "radioBtnStpDim") Assert.Equal("4", Ui.Get<ComboBox>(f, "comboBoxStepNo").Text);
                     if (mode == "radioBtnPWMDim") Assert.Equal("-", Ui.Get<ComboBox>(f, "comboBoxPWM").Text);

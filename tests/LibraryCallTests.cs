@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using CommonClassGrp;
@@ -24,6 +25,20 @@ namespace Tests
             Assert.Equal("Invalid input for channel 2. Please try again.", ClassI2Current.LimitChannelCur(3, ref box, true, 1.5, 25));
             box.Text = "1.2.3";
             Assert.Equal("The 'Set Current' of channel 2 setting is error!", ClassI2Current.LimitChannelCur(3, ref box, true, 1.5, 25));
+            box.Text = "1.2a";
+            Assert.Equal("The 'Set Current' of channel 2 setting is error!", ClassI2Current.LimitChannelCur(3, ref box, true, 1.5, 25));
+
+            // The "ALL" client has no lower clamp, so a share under the box's minimum is refused;
+            // the box is then released for the other direction.
+            bool isEnter = false;
+            var percent = new NumericUpDown();
+            GlobalClass.ISClient = "ALL";
+            box.Text = "0.01";
+            Assert.Equal("Invalid input", ClassI2Current.CurrentLimit(ref isEnter, ref box, ref percent, new NumericUpDown(), "ANPN075-105mA", 20, 0));
+            Assert.False(isEnter);
+            Assert.Equal("Invalid input", ClassMulCurrent.CurrentLimit(ref isEnter, ref box, ref percent, "ANPN075-105mA", 20));
+            Assert.False(isEnter);
+            GlobalClass.ISClient = "";
         }
 
         [Fact]
@@ -54,6 +69,51 @@ namespace Tests
             ClassVotDraw.Chart3Power_Limited(chart, 20, new ItemConditions { ItemLedPower = 100, ItemMaxVol = 24, ItemMinVot = 12 }, ref drawCurrent);
             Assert.Equal(5, drawCurrent, 6);
             Assert.Equal(2 * 121 + 2, chart.Series[0].Points.Count);
+
+            // Constant power with the knee (3.2 A) right of the corner (2.5 A): the outline does
+            // not go back left of the knee.
+            ClassMaxCurDraw.IsGrayorRed = true;
+            ClassMaxCurDraw.Chart3Power_Limited(chart, 10, 100, 4, "", 50, 20, 40, 25, 80, 20, 100, 100);
+            ClassMaxCurDraw.IsGrayorRed = false;
+            Assert.Equal(62.5, chart.Series[1].Points[2].YValues[0], 6);
+            Assert.All(chart.Series[1].Points.Skip(2), p => Assert.True(p.XValue >= 3.2, p.XValue.ToString()));
+        }
+
+        [Fact]
+        public void StepCurveDrawsAOnePercentLevelAtTheFirstLevel()
+        {
+            var chart = new Chart();
+            chart.Legends.Add(new Legend());
+            for (int i = 0; i < 5; i++) chart.Series.Add("Series" + i);
+            ClassTradionalTime.SettingTradionalDefaultValue();
+            GlobalClass.TimerMindim = 1;
+            GlobalClass.lightLevel1.Dim1 = 50;
+            GlobalClass.lightLevel2.Dim2 = 1;
+            ClassTradionalTime.ChartStepDim(chart, 2);
+            GlobalClass.TimerMindim = 10;
+            ClassTradionalTime.SettingTradionalDefaultValue();
+            Assert.All(chart.Series[0].Points, p => Assert.Equal(0.5, p.YValues[0], 6));
+        }
+
+        [Fact]
+        public void MidnightChartDrawsItsPreviewUnderACommaCulture()
+        {
+            var chart = new Chart();
+            chart.Legends.Add(new Legend());
+            for (int i = 0; i < 5; i++) chart.Series.Add("Series" + i);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                ClassCommonUnit.SettingMidDefaultValue();
+                ClassCommonUnit.DarwMidNightTime(chart, 18, 30);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.NotEmpty(chart.Series[2].Points);
+            Assert.Equal(0, GlobalClass.lightLevelMidNight2.StopHoldtimeH2);
         }
 
         [Fact]

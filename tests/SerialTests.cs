@@ -62,6 +62,7 @@ namespace Tests
         static void ResetLevels()
         {
             GlobalClass.lightLevel3.Dim3 = GlobalClass.lightLevelMidNight3.Dim3 = GlobalClass.lightLevelPercentage3.Dim3 = 40;
+            GlobalClass.lightLevelMidNight2.StopFadtimeM2 = GlobalClass.lightLevelMidNight3.StopFadtimeM3 = 0;
         }
 
         [Fact]
@@ -78,6 +79,11 @@ namespace Tests
                         Ui.Get<ComboBox>(f, "comModel").Text = "ANPN150-210mA";
                         Ui.Get<RadioButton>(f, mode).PerformClick();
                         GlobalClass.lightLevel3.Dim3 = GlobalClass.lightLevelMidNight3.Dim3 = GlobalClass.lightLevelPercentage3.Dim3 = 70;
+                        // Midnight: a 50-minute fade from 20:00 and a 150-minute fade from 23:00.
+                        GlobalClass.lightLevelMidNight2.StopFadtimeH2 = 20;
+                        GlobalClass.lightLevelMidNight2.StopFadtimeM2 = 50;
+                        GlobalClass.lightLevelMidNight3.StopFadtimeH3 = 1;
+                        GlobalClass.lightLevelMidNight3.StopFadtimeM3 = 30;
                         if (mode == "radioBtnStpDim") Ui.Get<ComboBox>(f, "comboBoxStepNo").Text = "4";
                         if (mode == "radioBtnPWMDim") Ui.Get<ComboBox>(f, "comboBoxPWM").Text = "-";
                         Assert.Equal("Write successfully!", Exchange(f, () => Ui.Call(f, "TDDMain_KeyUp", f, new KeyEventArgs(Keys.W))));
@@ -90,7 +96,13 @@ namespace Tests
                         Assert.Equal("TDD-ANPN150 Series", Ui.Get<ComboBox>(f, "comSeries").Text);
                         Assert.Equal("ANPN150-210mA", Ui.Get<ComboBox>(f, "comModel").Text);
                         if (mode == "radioBtnTimer" || mode == "radioBtnStpDim") Assert.Equal(70, GlobalClass.lightLevel3.Dim3);
-                        if (mode == "radioBtnMid") Assert.Equal(70, GlobalClass.lightLevelMidNight3.Dim3);
+                        if (mode == "radioBtnMid")
+                        {
+                            Assert.Equal(70, GlobalClass.lightLevelMidNight3.Dim3);
+                            Assert.Equal(50, GlobalClass.lightLevelMidNight2.StopFadtimeM2);
+                            Assert.Equal(1, GlobalClass.lightLevelMidNight3.StopFadtimeH3);
+                            Assert.Equal(30, GlobalClass.lightLevelMidNight3.StopFadtimeM3);
+                        }
                         if (mode == "radioBtnPer") Assert.Equal(70, GlobalClass.lightLevelPercentage3.Dim3);
                         if (mode == "radioBtnStpDim") Assert.Equal("4", Ui.Get<ComboBox>(f, "comboBoxStepNo").Text);
                         if (mode == "radioBtnPWMDim") Assert.Equal("-", Ui.Get<ComboBox>(f, "comboBoxPWM").Text);

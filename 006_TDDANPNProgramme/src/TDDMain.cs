@@ -1753,17 +1753,17 @@ namespace TDD_ANPNProgramme
         private void SetMidNightHoldTime(string Holdtime, string FadTime,ref int HoldHours, ref int HoldMinutes, ref int FadHours, ref int FadMintes)
         {
                        
-            // Hold is a signed offset in quarter hours from MidTime, and fade is a minute count
-            // after the hold. With MidTime 24, a hold offset of −8 gives 22.0 (22:00), and a fade
+            // Hold is a signed offset in quarter hours from MidTime, and fade is an unsigned minute
+            // count after the hold. With MidTime 24, a hold offset of −8 gives 22.0 (22:00), and a fade
             // of 60 then gives 23:00. Hours past 23 wrap to the next day.
             int lHoldInt  = ClassCommonUnit.HexStringToNegative(Holdtime);
-            int lFadInt = ClassCommonUnit.HexStringToNegative(FadTime);
+            int lFadInt = Convert.ToInt32(FadTime, 16);
             double lHoldDouble = (double)lHoldInt / 4 + MidTime;
             HoldHours = (int)(lHoldDouble);
             HoldMinutes = (int)(lHoldDouble * 60 % 60);
             double lFadDouble = lFadInt / 60f + lHoldDouble;
             FadHours = (int)(lFadDouble);
-            FadMintes = (int)(lFadDouble * 60 % 60);
+            FadMintes = (int)Math.Round(lFadDouble * 60) % 60;
             if (HoldHours > 23)
             {
                 HoldHours = HoldHours - 24;

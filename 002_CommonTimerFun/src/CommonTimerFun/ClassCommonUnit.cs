@@ -131,9 +131,9 @@ namespace CommonTimerFun
             ref int HoldHours, ref int HoldMinutes, ref int FadHours, ref int FadMintes)
         {
             // This is the inverse of RtnMidData. The hold byte is a signed quarter-hour offset
-            // from MidTime, and the fade byte is minutes after the hold end.
+            // from MidTime, and the fade byte is unsigned minutes after the hold end.
             int KeepTime = HexStringToNegative(Holdtime);
-            int FateTime = HexStringToNegative(FadTime);
+            int FateTime = Convert.ToInt32(FadTime, 16);
 
             //HoldTime
             double StarHoldTimer = (double)KeepTime / 4 + MidTime;
@@ -145,7 +145,7 @@ namespace CommonTimerFun
             //Fad Time
             double EndTimer = FateTime / 60f + StarHoldTimer;
             FadHours = (int)EndTimer;
-            FadMintes = ((int)(EndTimer * 60)) % 60;
+            FadMintes = ((int)Math.Round(EndTimer * 60)) % 60;
 
             // Hours are brought back to 0..23 so the stored values use the clock form. Negative
             // offsets that land before 0 are not adjusted.
@@ -760,7 +760,7 @@ namespace CommonTimerFun
                     chartTim.Series[3].Points.AddXY(Convert.ToDateTime("23:00").AddHours(11), Line6ColdDim6);
                     // DrawColdGreenCurve converts the hours to the 24+ scale and back itself. It
                     // must finish before the warm pass so that InitGreen sees the same times.
-                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00"), MidNightEndTime.ToString("0.00"), 4, true);
+                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), MidNightEndTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), 4, true);
 
 
                     #region Warm Curve
@@ -807,7 +807,7 @@ namespace CommonTimerFun
                     TimeClass.SetColdWramDim(GlobalClass.lightLevelMidNight6.Dim6, GlobalClass.lightLevelMidNight6.WarmDim6, ref Line6WarmDim6);
                     chartTim.Series[0].Points.AddXY(Convert.ToDateTime("23:00").AddHours(11), Line6WarmDim6);
 
-                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00"), MidNightEndTime.ToString("0.00"), 2, false);
+                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), MidNightEndTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), 2, false);
                     #endregion
                     #endregion
 
@@ -843,11 +843,13 @@ namespace CommonTimerFun
 
 
                     //Draw green mid night start time
-                    DrawGreenMidNight(chartTim, RtnStart, RtnEnd, MidNightStartTime.ToString("0.00"), StartY1, MidNightEndTime.ToString("0.00"), EndY);
+                    DrawGreenMidNight(chartTim, RtnStart, RtnEnd, MidNightStartTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), StartY1, MidNightEndTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), EndY);
                 }
             }
             catch (Exception)
             {
+                // Step hours left on the 24+ scale by an interrupted draw go back to clock hours.
+                EndConvertTime();
             }
             #endregion
         }
@@ -1232,7 +1234,7 @@ namespace CommonTimerFun
             }
             else
             {
-                if (CurFadeTime.Day < StopTime2.Day || CurFadeTime.Month > StopTime2.Month)
+                if (CurFadeTime.Day > StartTime1.Day || CurFadeTime.Month > StartTime1.Month)
                 {
                     if (CurFadeTime.Hour == 0)
                     {

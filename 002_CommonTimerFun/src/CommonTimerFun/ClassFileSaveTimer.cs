@@ -367,9 +367,11 @@ namespace CommonTimerFun
             CommonClassGrp.GlobalClass.lightLevel5.FadtimeH5 = INIGetStringValue(filename, "TimerSetting", "FadetimeH5", null);
             CommonClassGrp.GlobalClass.lightLevel5.FadtimeM5 = INIGetStringValue(filename, "TimerSetting", "FadetimeM5", null);
 
-            // For level 6 only the brightness is read, even though the save path writes hold and
-            // fade keys for it.
             CommonClassGrp.GlobalClass.lightLevel6.Dim6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "Dim6", null));
+            CommonClassGrp.GlobalClass.lightLevel6.HoldtimeH6 = INIGetStringValue(filename, "TimerSetting", "HoldtimeH6", null);
+            CommonClassGrp.GlobalClass.lightLevel6.HoldtimeM6 = INIGetStringValue(filename, "TimerSetting", "HoldtimeM6", null);
+            CommonClassGrp.GlobalClass.lightLevel6.FadtimeH6 = INIGetStringValue(filename, "TimerSetting", "FadetimeH6", null);
+            CommonClassGrp.GlobalClass.lightLevel6.FadtimeM6 = INIGetStringValue(filename, "TimerSetting", "FadetimeM6", null);
         }
         //========================================================================================
         /// <summary>
@@ -444,9 +446,9 @@ namespace CommonTimerFun
             CommonClassGrp.GlobalClass.lightLevelPercentage5.StopHoldPercent5 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "HoldtimeM5", null));
             CommonClassGrp.GlobalClass.lightLevelPercentage5.StopFadPercent5 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "FadetimeM5", null));
 
-            // Level 6 stores its own percentages on save, but only its brightness is read back
-            // here.
             CommonClassGrp.GlobalClass.lightLevelPercentage6.Dim6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "Dim6", null));
+            CommonClassGrp.GlobalClass.lightLevelPercentage6.StopHoldPercent6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "HoldtimeM6", null));
+            CommonClassGrp.GlobalClass.lightLevelPercentage6.StopFadPercent6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "FadetimeM6", null));
 
         }
         //========================================================================================

@@ -13,7 +13,7 @@ namespace CommonTimerFun
         /// removes the whole section and a null value removes the key.
         /// </summary>
         [DllImport("kernel32")]
-        public static extern long WritePrivateProfileString(string section, string key,
+        public static extern int WritePrivateProfileString(string section, string key,
             string val, string filePath);//参数1; 节点名称2:key3:value ，ini文件路径
         /// <summary>
         /// Copies at most size characters into sb and returns the count copied. The given default

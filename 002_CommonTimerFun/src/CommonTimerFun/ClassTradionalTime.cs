@@ -476,7 +476,7 @@ namespace CommonTimerFun {
                             //修正起始点
                             chartTim.Series[0].Points.AddXY(Xbuf[I], Ybuf[I]);
                             chartTim.Series[0].Points.AddXY(Xbuf[I], buf);
-                        } else if (Ybuf[I + 1] == 0.01 && Ybuf[I] < buf) {
+                        } else if (Ybuf[I + 1] == 0.01f && Ybuf[I] < buf) {
                             if (Ybuf[0] > buf) {
                                 chartTim.Series[0].Points.AddXY(Xbuf[I], buf);
                             } else if (Ybuf[0] == buf) {
@@ -489,7 +489,7 @@ namespace CommonTimerFun {
                     } else if (Ybuf[I] > Ybuf[I + 1]) {
                         if (Ybuf[I + 1] <= buf) {
                             if (Ybuf[I] >= buf) {
-                                if (Ybuf[I + 1] == 0.01) {
+                                if (Ybuf[I + 1] == 0.01f) {
                                     if (Ybuf[0] == 0) {
                                         chartTim.Series[0].Points.AddXY(Xbuf[I + 1], buf);
                                     }

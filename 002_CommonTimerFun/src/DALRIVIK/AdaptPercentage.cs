@@ -1317,18 +1317,19 @@ namespace DALRIVIK
                     }
                     else
                     {
-                        // The excess fits in neither share alone, so both are cleared. The total
-                        // can still be over 100 here. When the trackbars below are set to these
-                        // new values, their ValueChanged handlers run this method again and trim
-                        // the next earlier stage.
+                        // The excess fits in neither share alone, so the fade share is cleared and
+                        // the hold share takes the rest, down to 0. The total can still be over
+                        // 100 here. When the trackbars below are set to these new values, their
+                        // ValueChanged handlers run this method again and trim the next earlier
+                        // stage.
+                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 - (Sum - 100));
                         CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 = 0;
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 = 0;
                     }
                 }
                 else if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 > 0)
                 {
 
-                    // Same rule as for stage 5: cut fade first, then hold, otherwise clear both.
+                    // Same rule as for stage 5: cut fade first, then hold, otherwise both.
                     if ((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4)
                     {
                         CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 -= (Sum - 100);
@@ -1339,13 +1340,13 @@ namespace DALRIVIK
                     }
                     else
                     {
+                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 - (Sum - 100));
                         CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 = 0;
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 = 0;
                     }
                 }
                 else if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 > 0)
                 {
-                    // Same rule as for stage 5: cut fade first, then hold, otherwise clear both.
+                    // Same rule as for stage 5: cut fade first, then hold, otherwise both.
                     if ((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3)
                     {
                         CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 -= (Sum - 100);
@@ -1356,8 +1357,8 @@ namespace DALRIVIK
                     }
                     else
                     {
+                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 - (Sum - 100));
                         CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 = 0;
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 = 0;
                     }
                 }
                 else if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 > 0)
@@ -1374,8 +1375,8 @@ namespace DALRIVIK
                     }
                     else
                     {
+                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 - (Sum - 100));
                         CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 = 0;
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 = 0;
                     }
                 }
             }

@@ -479,9 +479,11 @@ namespace DALRIVIK
             labelHoldTim5.Text = GlobalClass.lightLevel5.HoldtimeH5 + "H" + GlobalClass.lightLevel5.HoldtimeM5 + "M";
             hScrollBarFadTim5.Value = Convert.ToInt16(GlobalClass.lightLevel5.FadtimeM5);
             labelFadTim5.Text = "0H" + GlobalClass.lightLevel5.FadtimeM5 + "M";
-            // Stage 6 has only a brightness level. It has no hold or fade time.
+            // Stage 6 has a brightness level and a cold share, but no hold or fade time.
             hScrollBarDim6.Value = Convert.ToInt16(GlobalClass.lightLevel6.Dim6);
             labelDim6.Text = GlobalClass.lightLevel6.Dim6 + "%";
+            trackBarColdDim6.Value = Convert.ToInt16(GlobalClass.lightLevel6.ColdDim6);
+            labelColdDimVa6.Text = GlobalClass.lightLevel6.ColdDim6 + "%";
         }
         /// <summary>
         /// 滚动条当前时间

@@ -467,7 +467,8 @@ namespace CommonTimerFun.ClassLib
         /// <summary>
         /// This redraws the night schedule. With ColorSgFg set, cold and warm curves are drawn with
         /// preview series 4 and 2. Otherwise one brightness line is drawn with its preview. Any
-        /// exception is swallowed, so a bad value just leaves a partly drawn chart.
+        /// exception is swallowed, so a bad value just leaves a partly drawn chart, with the step
+        /// hours turned back to clock hours.
         /// </summary>
         public static void DarwMidNightTime(Chart chartTim, double MidNightStartTime, double MidNightEndTime)
         {
@@ -535,7 +536,7 @@ namespace CommonTimerFun.ClassLib
                     // Adding 11 hours to 23:00 gives 10:00 the next day, the right edge of the
                     // chart.
                     chartTim.Series[3].Points.AddXY(Convert.ToDateTime("23:00").AddHours(11), Cold6);
-                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00"), MidNightEndTime.ToString("0.00"), 4, true);
+                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), MidNightEndTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), 4, true);
 
                     //暖
                     GlobalClass.lightLevelMidNight1.WarmDim1 = 100 - GlobalClass.lightLevelMidNight1.ColdDim1;
@@ -578,7 +579,7 @@ namespace CommonTimerFun.ClassLib
 
                     clsTime.SetColdWramDim(GlobalClass.lightLevelMidNight6.Dim6, GlobalClass.lightLevelMidNight6.WarmDim6, ref Warm6);
                     chartTim.Series[0].Points.AddXY(Convert.ToDateTime("23:00").AddHours(11), Warm6);
-                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00"), MidNightEndTime.ToString("0.00"), 2, false);
+                    DrawColdGreenCurve(chartTim, MidNightStartTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), MidNightEndTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), 2, false);
 
                 }
                 else//////////////////单属性
@@ -607,11 +608,13 @@ namespace CommonTimerFun.ClassLib
                     // paired with it.
                     int Start = ClassCommonUnit.DrawTotalTimer(MidNightStartTime, ref MidNightStartTimes);
                     int End = ClassCommonUnit.DrawTotalTimer(MidNightEndTime, ref MidNightEndTimes);
-                    DrawGreenMidNight(chartTim, Start, End, MidNightStartTime.ToString("0.00"), MidNightStartTimes, MidNightEndTime.ToString("0.00"), MidNightEndTimes);
+                    DrawGreenMidNight(chartTim, Start, End, MidNightStartTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), MidNightStartTimes, MidNightEndTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), MidNightEndTimes);
                 }
             }
             catch (Exception ex)
             {
+                // Step hours left on the 24+ scale by an interrupted draw go back to clock hours.
+                EndConvertTime();
             }
         }
 
@@ -954,7 +957,7 @@ namespace CommonTimerFun.ClassLib
             }
             else
             {
-                if (CurFadeTime.Day < StopTime2.Day || CurFadeTime.Month > StopTime2.Month)
+                if (CurFadeTime.Day > StartTime1.Day || CurFadeTime.Month > StartTime1.Month)
                 {
                     if (CurFadeTime.Hour == 0)
                     {
@@ -1078,7 +1081,7 @@ namespace CommonTimerFun.ClassLib
                         }
                     }
                 }
-                else if (ColdDim1 < 1d && E2 < 1d)//暖+冷=0
+                else if (E1 < 1d && E2 < 1d)//暖+冷=0
                 {
                     //暖0
                     chartTim.Series[index].Points.AddXY(StartTime, 0);

@@ -492,9 +492,11 @@ namespace CommonTimerFun.ClassLib
             GlobalClass.lightLevel5.FadtimeH5 = INIGetStringValue(filename, "TimerSetting", "FadetimeH5", null);
             GlobalClass.lightLevel5.FadtimeM5 = INIGetStringValue(filename, "TimerSetting", "FadetimeM5", null);
 
-            // For stage 6 only Dim6 is read here. Its hold and fade fields keep whatever values
-            // they held before the call.
             GlobalClass.lightLevel6.Dim6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "Dim6", null));
+            GlobalClass.lightLevel6.HoldtimeH6 = INIGetStringValue(filename, "TimerSetting", "HoldtimeH6", null);
+            GlobalClass.lightLevel6.HoldtimeM6 = INIGetStringValue(filename, "TimerSetting", "HoldtimeM6", null);
+            GlobalClass.lightLevel6.FadtimeH6 = INIGetStringValue(filename, "TimerSetting", "FadetimeH6", null);
+            GlobalClass.lightLevel6.FadtimeM6 = INIGetStringValue(filename, "TimerSetting", "FadetimeM6", null);
         }
 
 
@@ -592,8 +594,9 @@ namespace CommonTimerFun.ClassLib
             GlobalClass.lightLevelPercentage5.StopHoldPercent5 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "HoldtimeM5", null));
             GlobalClass.lightLevelPercentage5.StopFadPercent5 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "FadetimeM5", null));
 
-            // Stage 6 gets only its level here. Its percentages keep their earlier values.
             GlobalClass.lightLevelPercentage6.Dim6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "Dim6", null));
+            GlobalClass.lightLevelPercentage6.StopHoldPercent6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "HoldtimeM6", null));
+            GlobalClass.lightLevelPercentage6.StopFadPercent6 = Convert.ToInt16(INIGetStringValue(filename, "TimerSetting", "FadetimeM6", null));
         }
 
     }

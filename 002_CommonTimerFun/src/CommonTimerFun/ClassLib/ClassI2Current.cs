@@ -193,6 +193,7 @@ namespace CommonTimerFun.ClassLib
             }
             catch
             {
+                IsEnter = false;
                 retStr = "Invalid input";
                 return retStr;
             }
@@ -298,6 +299,11 @@ namespace CommonTimerFun.ClassLib
                 {
                     bResult = false;
                 }
+            }
+            double value;
+            if (!double.TryParse(Combox.Text, out value))
+            {
+                bResult = false;
             }
 
             return bResult;

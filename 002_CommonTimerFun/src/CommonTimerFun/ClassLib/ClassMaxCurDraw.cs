@@ -234,6 +234,11 @@ namespace CommonTimerFun.ClassLib
                         for (int i = iNear; i >= iDrop; i -= 2)
                         {
                             double Xtemp = (double)(FullLoad * CurrentStr * InflectPoint / (i*100));
+                            // Only the part of the curve right of the knee is drawn.
+                            if (Xtemp < XDotNewLoad)
+                            {
+                                continue;
+                            }
                             double Ytemp = VoltageStr * 1.0 * i / 100;
 
                             double YNewLoad = VoltageStr * 1.0 * DropPercen / 100;

@@ -96,6 +96,7 @@ namespace CommonTimerFun.ClassLib
             }
             catch
             {
+                IsEnter = false;
                 msg = "Invalid input";
             }
             return msg;
@@ -138,8 +139,7 @@ namespace CommonTimerFun.ClassLib
                 {
                     return msg1;
                 }
-                // This runs only when the text is non-empty and has at most one dot. Other
-                // non-numeric text still throws here, because this method has no catch.
+                // This runs only when the text is non-empty and a number.
                 double dbchelvalue = Convert.ToDouble(combChelMaxCur.Text);
                 // Percentage of the maximum, rounded half up. For example, 1.4 A of 7 A gives 20.
                 int icurper = (int)((dbchelvalue / dMaxCurValue) * 100 + 0.5);
@@ -431,8 +431,7 @@ namespace CommonTimerFun.ClassLib
             return value == null ? "" : value.Replace("'", "''");
         }
         /// <summary>
-        /// Only rejects text with more than one dot. Empty text and non-numeric text pass this
-        /// check.
+        /// Rejects text with more than one dot, and text that is not a number.
         /// </summary>
         public static bool InputCombox(ComboBox Combox)
         {
@@ -444,6 +443,11 @@ namespace CommonTimerFun.ClassLib
                 {
                     isOK = false;
                 }
+            }
+            double value;
+            if (!double.TryParse(Combox.Text, out value))
+            {
+                isOK = false;
             }
             return isOK;
         }

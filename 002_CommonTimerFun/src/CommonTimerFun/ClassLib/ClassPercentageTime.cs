@@ -314,7 +314,7 @@ namespace CommonTimerFun.ClassLib
             else
             {
                 // Both ends are off, so the segment lies flat on the axis.
-                if (ColdDim1 < 1 && W2 < 1)
+                if (W1 < 1 && W2 < 1)
                 {
                     chartTim.Series[index].Points.AddXY(StartTime1 / 100d, 0);
                     chartTim.Series[index].Points.AddXY(StopTime2 / 100d, 0);

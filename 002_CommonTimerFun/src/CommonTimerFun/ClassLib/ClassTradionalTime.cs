@@ -281,7 +281,7 @@ namespace CommonTimerFun.ClassLib
             
             else
             {
-                if (ColdDim1 < 1 && dim2 < 1)
+                if (dim1 < 1 && dim2 < 1)
                 {
                     chartTim.Series[index].Points.AddXY(StartTime1, 0);
                     chartTim.Series[index].Points.AddXY(StopTime2, 0);
@@ -503,10 +503,10 @@ namespace CommonTimerFun.ClassLib
 
                     // Equal levels, or a change between two levels that are not 0 or 0.01, are
                     // drawn as a plain line between the samples.
-                    if (DimValue[i] == DimValue[i + 1] || DimValue[i] != DimValue[i + 1] && DimValue[i] != 0 && DimValue[i] != 0.01 &&
-                        DimValue[i + 1] != 0 && DimValue[i + 1] != 0.01)
+                    if (DimValue[i] == DimValue[i + 1] || DimValue[i] != DimValue[i + 1] && DimValue[i] != 0 && DimValue[i] != 0.01f &&
+                        DimValue[i + 1] != 0 && DimValue[i + 1] != 0.01f)
                     {
-                        if (DimValue[i] != 0.01 && DimValue[i + 1] != 0.01)
+                        if (DimValue[i] != 0.01f && DimValue[i + 1] != 0.01f)
                         {
                             chartTim.Series[0].Points.AddXY(TimeValue[i], DimValue[i]);
                         }
@@ -522,7 +522,7 @@ namespace CommonTimerFun.ClassLib
                                 chartTim.Series[0].Points.AddXY(TimeValue[i], DimValue[i]);
                                 chartTim.Series[0].Points.AddXY(TimeValue[i], fMinDim);
                             }
-                            else if(DimValue[i + 1] == 0.01 && DimValue[i] < fMinDim)
+                            else if(DimValue[i + 1] == 0.01f && DimValue[i] < fMinDim)
                             {
                                 // A level of 0.01 here makes the curve return to the first step's
                                 // level instead of plotting 0.01.
@@ -552,7 +552,7 @@ namespace CommonTimerFun.ClassLib
                             {
                                 if (DimValue[i] >= fMinDim)
                                 {
-                                    if (DimValue[i + 1] == 0.01)
+                                    if (DimValue[i + 1] == 0.01f)
                                     {
                                         if (DimValue[0] == 0)
                                         {
@@ -577,7 +577,7 @@ namespace CommonTimerFun.ClassLib
 
                     // A 0.01 target is likewise replaced by the first step's level on the plotted
                     // end point.
-                    if (DimValue[i + 1] != 0.01)
+                    if (DimValue[i + 1] != 0.01f)
                     {
                         chartTim.Series[0].Points.AddXY(TimeValue[i + 1], DimValue[i + 1]);
                     }

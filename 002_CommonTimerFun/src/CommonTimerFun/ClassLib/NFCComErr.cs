@@ -10,7 +10,8 @@ namespace CommonTimerFun.ClassLib
         /// Loads every key of section UidStr from the settings file at Filepath into DicErrRecord,
         /// keyed by the hex number after "0x" in the key name. The dictionary is cleared first, so
         /// on any false return it holds only the entries added before the failure. It returns false
-        /// for an empty path, a missing file, a key without "0x", or a key whose text is empty.
+        /// for an empty path, a missing file, a key without "0x" followed by a 16-bit hex number,
+        /// or a key whose text is empty.
         /// </summary>
         public bool FindErrInfo(string Filepath, string UidStr, ref Dictionary<UInt32, String> DicErrRecord)
         {
@@ -37,8 +38,11 @@ namespace CommonTimerFun.ClassLib
                         string SubStr = LstErrItem[i].Substring(Index + 2, LstErrItem[i].Length - Index - 2);
 
                         // The ID is parsed as 16-bit, so only values up to FFFF are accepted
-                        // before widening to UInt32.
-                        IckX = Convert.ToUInt16(SubStr, 16);
+                        // before widening to UInt32; any other text gives false.
+                        UInt16 Hex;
+                        if (!UInt16.TryParse(SubStr, System.Globalization.NumberStyles.AllowHexSpecifier, null, out Hex))
+                            return false;
+                        IckX = Hex;
                         //字段内容寻找;
                         string ErrStr = ClassFileSaveTimer.INIGetStringValue(Filepath, UidStr, LstErrItem[i], "");
                         if (ErrStr != "" && ErrStr != null)
