@@ -35,6 +35,8 @@ namespace Tests
             Assert.True(dim.GetDimPowerValue(ref map));
             Assert.Equal(new Dictionary<uint, string> { { 0x38, "64" }, { 0x1C, "FF" }, { 0x1D, "32" } }, map);
             Assert.Equal("255", Ui.Get<TextBox>(dim, "textBxCH2PowerOnLevel").Text);
+            Ui.Get<TextBox>(dim, "textBxCH1PowerOnLevel").Text = "99999";
+            Assert.Equal("Power On Dimming Level input range of channel 1 is 0~200!", dim.LimitDigPow());
             CommonClass.lstFunctions.Clear();
         }
 

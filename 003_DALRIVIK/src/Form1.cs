@@ -57,6 +57,7 @@ namespace DALRIVIK
                 e.Graphics.FillRectangle(backBrush, tabRect);
                 // Draw the tab name.
                 e.Graphics.DrawString(sTabName, regFont, foreBrush2, tabRect, sf2);
+                backCloseButtonBrush.Dispose();
             }
             // Loop through each tab control.
             for (int i = 0; i < tabcontrolTF1.TabPages.Count; i++)
@@ -70,6 +71,13 @@ e.Graphics.FillRectangle(backBrush, tabRect);
 // Draw the tab name.
 e.Graphics.DrawString(sTabName, newFont, foreBrush, tabRect, stringFormat);
             }
+            blackPen.Dispose();
+            stringFormat.Dispose();
+            backBrush.Dispose();
+            foreBrush.Dispose();
+            newFont.Dispose();
+            regFont.Dispose();
+            sf2.Dispose();
         }
 
         /// <summary>

@@ -241,9 +241,10 @@ namespace DALRIVIK
             else
             {
                 txtValue.ForeColor = System.Drawing.Color.Black;
-                int uLedVlue = Convert.ToInt16(txtValue.Text);
-                // Above 200 the track bar is left unchanged, because its Maximum is 200.
-                if (uLedVlue > 200)
+                int uLedVlue;
+                // Above 200, or past the int range, the track bar is left unchanged, because its
+                // Maximum is 200.
+                if (!int.TryParse(txtValue.Text, out uLedVlue) || uLedVlue > 200)
                 {
                     txtValue.ForeColor = System.Drawing.Color.Red;
                 }
@@ -519,8 +520,8 @@ namespace DALRIVIK
                         uMsg = TransCtr.Translate("Power On Dimming Level of channel 1 cannot be empty!");
                         return uMsg;
                     }
-                    int uValCH1 = Convert.ToInt16(uStr);
-                    if (uValCH1 > 200)
+                    int uValCH1;
+                    if (!int.TryParse(uStr, out uValCH1) || uValCH1 > 200)
                     {
                         uMsg = TransCtr.Translate("Power On Dimming Level input range of channel 1 is 0~200!");
                         return uMsg;
@@ -534,8 +535,8 @@ namespace DALRIVIK
                         uMsg = TransCtr.Translate("Power On Dimming Level of channel 2 cannot be empty!");
                         return uMsg;
                     }
-                    int uValCH2 = Convert.ToInt16(uStr);
-                    if (uValCH2 > 200)
+                    int uValCH2;
+                    if (!int.TryParse(uStr, out uValCH2) || uValCH2 > 200)
                     {
                         uMsg = TransCtr.Translate("Power On Dimming Level input range of channel 2 is 0~200!");
                         return uMsg;
@@ -549,8 +550,8 @@ namespace DALRIVIK
                         uMsg = TransCtr.Translate("Power On Dimming Level of channel 3 cannot be empty!");
                         return uMsg;
                     }
-                    int uValCH3 = Convert.ToInt16(uStr);
-                    if (uValCH3 > 200)
+                    int uValCH3;
+                    if (!int.TryParse(uStr, out uValCH3) || uValCH3 > 200)
                     {
                         uMsg = TransCtr.Translate("Power On Dimming Level input range of channel 3 is 0~200!");
                         return uMsg;
