@@ -37,6 +37,16 @@ namespace Tests
             return data;
         }
 
+        /// <summary>Writes the driver memory through the program's own serial code.</summary>
+        public void Write(int addr, string data)
+        {
+            var port = new communication.Comport();
+            port.Setcom(Port, 1, 8, 1);
+            string err = "";
+            port.WritetoDriver("37", addr, data, ref err);
+            port.Close_port();
+        }
+
         public void Dispose()
         {
             process.StandardInput.Close();
@@ -108,6 +118,15 @@ namespace Tests
                         if (mode == "radioBtnPWMDim") Assert.Equal("-", Ui.Get<ComboBox>(f, "comboBoxPWM").Text);
                     });
                 }
+
+                // A stored percentage that does not match its level is refused, on the first level too.
+                Ui.Run(f =>
+                {
+                    Ui.Get<RadioButton>(f, "radioBtnTimer").PerformClick();
+                    Assert.Equal("Write successfully!", Exchange(f, () => Ui.Call(f, "TDDMain_KeyUp", f, new KeyEventArgs(Keys.W))));
+                });
+                device.Write(0x36, "05");
+                Ui.Run(f => Assert.Equal("Response error(Dimming)", Exchange(f, () => Click(f, "btnReadDriver"))));
             }
         }
 

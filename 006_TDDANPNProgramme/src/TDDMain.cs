@@ -163,6 +163,7 @@ namespace TDD_ANPNProgramme
                         comboBoxPort.Items.Add(COM);
                     }
                 }
+                isopenkey.Close();
             }
             catch { }
         }
@@ -445,12 +446,12 @@ namespace TDD_ANPNProgramme
                     lTimeMode = "0";
                 }
                 string lMidNight = ClassFileSaveTimer.INIGetStringValue(myDialog.FileName, "BasSetting", "MidNight", null);
-                if (lMidNight != "" || lMidNight != null)
+                if (lMidNight != "" && lMidNight != null)
                 {
                     ReadMidNight(lMidNight);
                 }
                 string lTotalTime = ClassFileSaveTimer.INIGetStringValue(myDialog.FileName, "BasSetting", "TotalTime", null);
-                if (lTotalTime != "" || lTotalTime != null)
+                if (lTotalTime != "" && lTotalTime != null)
                 {
                     ReadTotalTime(lTotalTime);
                 }
@@ -1508,9 +1509,10 @@ namespace TDD_ANPNProgramme
                     {
                         // Otherwise the first two characters are the decimal list index written by
                         // WriteUIData. Setting comSeries.Text reloads comModel before the model
-                        // search below.
+                        // search below. Without the three EUC series in the list, WriteUIData wrote
+                        // indexes from 36 on three higher, so they come back down here.
                         int j = Convert.ToInt16(serie);
-                        if (!is30Flag)
+                        if (!comSeries.Items.Contains("EUC-040S_D(T/V)M Series") && !comSeries.Items.Contains("EUC-060S_D(T/V)M Series") && !comSeries.Items.Contains("EUC-030S_D(T/V)M Series"))
                         {
                             if (j >= 36) j = j - 3;
                         }
@@ -1627,10 +1629,9 @@ namespace TDD_ANPNProgramme
         private int ReadDimData(int ldim, int ldimPercent)
         {
             int Data = 0;
-            ErrStr = "";
             // Turns the analog byte back into a percentage using an offset of 1 and cVMAX. The
             // result only checks the percentage byte read from 0x36, and a difference of one is
-            // accepted. With the defaults, 116 gives 49 against a stored 50, which passes.
+            // accepted. A mismatch stays in ErrStr through the levels decoded after it. With the defaults, 116 gives 49 against a stored 50, which passes.
             Data = (int)(Math.Round((Math.Round(ldim / 25.5, 2) - 1) * (100 - cPWMMIN) / (cVMAX - 1) + cPWMMIN, 0));
             if (Data > 100) Data = 100;
             if ((Math.Abs (ldimPercent-Data)>1))//由于驱动的舍位处理，导致比较结果的时候不相等
