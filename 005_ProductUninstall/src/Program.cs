@@ -290,6 +290,9 @@ namespace ProductUninstall
 
                 string[] subkeyNames;
                 subkeyNames = subreg3.GetValueNames();
+                subreg3.Close();
+                subreg2.Close();
+                subreg1.Close();
 
                 foreach (string keyName in subkeyNames)
                 {
@@ -323,6 +326,9 @@ namespace ProductUninstall
             RegistryKey subreg2 = subreg1.OpenSubKey(names[1], true);
             RegistryKey subreg3 = subreg2.OpenSubKey(names[2], true);
             registData = subreg3.GetValue(names[3]).ToString();
+            subreg3.Close();
+            subreg2.Close();
+            subreg1.Close();
 
             return registData;
         }
