@@ -1631,7 +1631,8 @@ namespace TDD_ANPNProgramme
             int Data = 0;
             // Turns the analog byte back into a percentage using an offset of 1 and cVMAX. The
             // result only checks the percentage byte read from 0x36, and a difference of one is
-            // accepted. A mismatch stays in ErrStr through the levels decoded after it. With the defaults, 116 gives 49 against a stored 50, which passes.
+            // accepted. With the defaults, 116 gives 49 against a stored 50, which passes. A
+            // mismatch stays in ErrStr through the levels decoded after it.
             Data = (int)(Math.Round((Math.Round(ldim / 25.5, 2) - 1) * (100 - cPWMMIN) / (cVMAX - 1) + cPWMMIN, 0));
             if (Data > 100) Data = 100;
             if ((Math.Abs (ldimPercent-Data)>1))//由于驱动的舍位处理，导致比较结果的时候不相等
@@ -1754,9 +1755,9 @@ namespace TDD_ANPNProgramme
         private void SetMidNightHoldTime(string Holdtime, string FadTime,ref int HoldHours, ref int HoldMinutes, ref int FadHours, ref int FadMintes)
         {
                        
-            // Hold is a signed offset in quarter hours from MidTime, and fade is an unsigned minute
-            // count after the hold. With MidTime 24, a hold offset of −8 gives 22.0 (22:00), and a fade
-            // of 60 then gives 23:00. Hours past 23 wrap to the next day.
+            // Hold is a signed offset in quarter hours from MidTime, and fade is an unsigned
+            // minute count after the hold. With MidTime 24, a hold offset of −8 gives 22.0
+            // (22:00), and a fade of 60 then gives 23:00. Hours past 23 wrap to the next day.
             int lHoldInt  = ClassCommonUnit.HexStringToNegative(Holdtime);
             int lFadInt = Convert.ToInt32(FadTime, 16);
             double lHoldDouble = (double)lHoldInt / 4 + MidTime;
