@@ -14,18 +14,8 @@ namespace Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-        static bool primed;
-
         public static void Run(Action<TDDMain> body, params string[] args)
         {
-            // Mono reads a registry key once a process and keeps it: the port list the program
-            // shows is the one of the first read. A driver stand-in is running at that read, so
-            // every window of this test run lists its port.
-            if (!primed)
-            {
-                using (new Device()) Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM").GetValueNames();
-                primed = true;
-            }
             // The program reads UpdateSet.xml beside its start; under the test host that is the
             // runner's folder.
             string update = System.IO.Path.Combine(Application.StartupPath, "UpdateSet.xml");
