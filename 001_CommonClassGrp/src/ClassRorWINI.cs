@@ -22,7 +22,7 @@ namespace CommonClassGrp
         /// at least the size passed in.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetPrivateProfileString", CharSet = System.Runtime.InteropServices.CharSet.Unicode, SetLastError = true)]
-        public static extern uint GetPrivateProfileString(string section, string KeyName, string dealfValue, System.Text.StringBuilder sb, int size, string file);
+        public static extern uint GetPrivateProfileString(string section, string KeyName, string defaultValue, System.Text.StringBuilder sb, int size, string file);
 
         /// <summary>
         /// No CharSet is given, so the call binds to the ANSI variant and the bytes come back in
@@ -60,7 +60,6 @@ namespace CommonClassGrp
                 iniKeyValue = temp.ToString();
             }
 
-            temp = null;
             return iniKeyValue;
         }
 

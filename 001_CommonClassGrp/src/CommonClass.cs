@@ -17,24 +17,18 @@ namespace CommonClassGrp
         /// </summary>
         public static string ConvertHexValue(string uData, bool uBlDec)
         {
-            string sValue;
-            short byteData;
-
             // Negative decimal input is not rejected: "-1" formats as "FFFF", four digits rather
             // than two.
             if (uBlDec)
             {
-                byteData = Convert.ToInt16(uData);
-                sValue = byteData.ToString("X2");
-                return sValue;
+                return Convert.ToInt16(uData).ToString("X2");
             }
             else
             {
                 // Convert.ToInt16 with base 16 accepts up to four hex digits and reads "8000" to
                 // "FFFF" as negative shorts; formatting gives the same digits back, uppercased and
                 // padded to two.
-                sValue = Convert.ToInt16(uData, 16).ToString("X2");
-                return sValue;
+                return Convert.ToInt16(uData, 16).ToString("X2");
             }
         }
 
@@ -45,23 +39,15 @@ namespace CommonClassGrp
         /// </summary>
         public static string ConvertReadData(string uValue, bool uBlDec)
         {
-            short sValue;
-            string uString;
-
             if(uBlDec)
             {                
                 // Hex "FFFF" parses as the short -1, so four-digit values at or above 8000 show as
                 // negative decimals.
-                uString = Convert.ToInt16(uValue, 16).ToString();
-
-                return uString;
+                return Convert.ToInt16(uValue, 16).ToString();
             }
             else
             {
-                sValue = Convert.ToInt16(uValue, 16);
-                uString = sValue.ToString("X2");
-
-                return uString;
+                return Convert.ToInt16(uValue, 16).ToString("X2");
             }            
         }    
 
@@ -72,18 +58,13 @@ namespace CommonClassGrp
         /// </summary>
         public static string ConvertDecData(string uValue, bool uBlDec)
         {
-            string uString;
-
-            uString = uValue;
-
             if (uBlDec)
             {
-                return uString;
+                return uValue;
             }
             else
             {
-                uString = Convert.ToInt16(uValue, 16).ToString();
-                return uString;
+                return Convert.ToInt16(uValue, 16).ToString();
             }
            
         }
@@ -95,21 +76,15 @@ namespace CommonClassGrp
         /// </summary>
         public static string GetCFGData(string uValue, bool uBlDec)
         {
-            string uString;
-
-            uString = uValue;
-
             if (uBlDec)
             {
-                return uString;
+                return uValue;
             }
             else
             {
                 // Convert.ToInt16(string) of null returns 0, so a null value yields "00" here. An
                 // empty string throws FormatException.
-                uString = Convert.ToInt16(uValue).ToString("X2");
-               
-                return uString;
+                return Convert.ToInt16(uValue).ToString("X2");
             }
         }
     }
