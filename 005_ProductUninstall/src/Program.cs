@@ -82,15 +82,15 @@ namespace ProductUninstall
             }
 
             //根據註冊表 拿去路徑
-            string cmd = GetRegistData(names);
+            string installDir = GetRegistData(names);
 
             // Each driver family's folder sits under ProductName inside the registered install
             // directory.
-            DALRIVIKPath = cmd + @"\ProductName\Constant Power Drivers";
-            DaliPath = cmd + @"\ProductName\DALI Constant power drivers"; 
-            TDDPath = cmd + @"\ProductName\TDD-ANPNx";
-            SDDPath = cmd + @"\ProductName\SDD-AAPNx";
-            MultiChPath = cmd + @"\ProductName\Multi Channel Driver";
+            DALRIVIKPath = installDir + @"\ProductName\Constant Power Drivers";
+            DaliPath = installDir + @"\ProductName\DALI Constant power drivers"; 
+            TDDPath = installDir + @"\ProductName\TDD-ANPNx";
+            SDDPath = installDir + @"\ProductName\SDD-AAPNx";
+            MultiChPath = installDir + @"\ProductName\Multi Channel Driver";
             #endregion
         }
 
@@ -108,20 +108,20 @@ namespace ProductUninstall
                 string[] categoriesDALRIVIK = Directory.GetFiles(DALRIVIKPath + @"\Installer");
 
                 //清除多餘的檔案
-                foreach (var dalrivik1 in categoriesDALRIVIK)
+                foreach (var dalrivikFile in categoriesDALRIVIK)
                 {
                     // Strips the "\Installer" prefix and keeps the leading backslash, so the copy
                     // lands one level up: "...\Constant Power Drivers\Installer\a.dll" becomes
                     // "\a.dll", and the target is "...\Constant Power Drivers\a.dll".
-                    string dalrivik2 = dalrivik1.Replace(DALRIVIKPath + @"\Installer", "");
+                    string dalrivikName = dalrivikFile.Replace(DALRIVIKPath + @"\Installer", "");
 
                     // File.Copy without overwrite throws when the target exists, so an existing
                     // copy is deleted first.
-                    if (File.Exists(DALRIVIKPath + dalrivik2))
+                    if (File.Exists(DALRIVIKPath + dalrivikName))
                     {
-                        File.Delete(DALRIVIKPath + dalrivik2);
+                        File.Delete(DALRIVIKPath + dalrivikName);
                     }
-                    File.Copy(DALRIVIKPath + @"\Installer" + dalrivik2, DALRIVIKPath + dalrivik2);
+                    File.Copy(DALRIVIKPath + @"\Installer" + dalrivikName, DALRIVIKPath + dalrivikName);
                 }
                 #endregion
 
@@ -129,15 +129,15 @@ namespace ProductUninstall
                 //Dali 資料夾中新檔案列表
                 string[] categoriesDali = Directory.GetFiles(DaliPath + @"\Installer");
 
-                foreach (var dali1 in categoriesDali)
+                foreach (var daliFile in categoriesDali)
                 {
-                    string dali2 = dali1.Replace(DaliPath + @"\Installer", "");
+                    string daliName = daliFile.Replace(DaliPath + @"\Installer", "");
 
-                    if (File.Exists(DaliPath + dali2))
+                    if (File.Exists(DaliPath + daliName))
                     {
-                        File.Delete(DaliPath + dali2);
+                        File.Delete(DaliPath + daliName);
                     }
-                    File.Copy(DaliPath + @"\Installer" + dali2, DaliPath + dali2);
+                    File.Copy(DaliPath + @"\Installer" + daliName, DaliPath + daliName);
                 }
 
                 #endregion
@@ -147,15 +147,15 @@ namespace ProductUninstall
                 string[] categoriesTDD = Directory.GetFiles(TDDPath + @"\Installer");
 
                 //清除多餘的檔案
-                foreach (var tdd1 in categoriesTDD)
+                foreach (var tddFile in categoriesTDD)
                 {
-                    string tdd2 = tdd1.Replace(TDDPath + @"\Installer", "");
+                    string tddName = tddFile.Replace(TDDPath + @"\Installer", "");
 
-                    if (File.Exists(TDDPath + tdd2))
+                    if (File.Exists(TDDPath + tddName))
                     {
-                        File.Delete(TDDPath + tdd2);
+                        File.Delete(TDDPath + tddName);
                     }
-                    File.Copy(TDDPath + @"\Installer" + tdd2, TDDPath + tdd2);
+                    File.Copy(TDDPath + @"\Installer" + tddName, TDDPath + tddName);
                 }
 
 
@@ -167,15 +167,15 @@ namespace ProductUninstall
                 string[] categoriesSDD = Directory.GetFiles(SDDPath + @"\Installer");
 
                 //清除多餘的檔案
-                foreach (var sdd1 in categoriesSDD)
+                foreach (var sddFile in categoriesSDD)
                 {
-                    string sdd2 = sdd1.Replace(SDDPath + @"\Installer", "");
+                    string sddName = sddFile.Replace(SDDPath + @"\Installer", "");
 
-                    if (File.Exists(SDDPath + sdd2))
+                    if (File.Exists(SDDPath + sddName))
                     {
-                        File.Delete(SDDPath + sdd2);
+                        File.Delete(SDDPath + sddName);
                     }
-                    File.Copy(SDDPath + @"\Installer" + sdd2, SDDPath + sdd2);
+                    File.Copy(SDDPath + @"\Installer" + sddName, SDDPath + sddName);
                 }
 
                 #endregion
@@ -188,15 +188,15 @@ namespace ProductUninstall
                 string[] categoriesMultiCh = Directory.GetFiles(MultiChPath + @"\Installer");
 
                 //清除多餘的檔案
-                foreach (var multich1 in categoriesMultiCh)
+                foreach (var multichFile in categoriesMultiCh)
                 {
-                    string multich2 = multich1.Replace(MultiChPath + @"\Installer", "");
+                    string multichName = multichFile.Replace(MultiChPath + @"\Installer", "");
 
-                    if (File.Exists(MultiChPath + multich2))
+                    if (File.Exists(MultiChPath + multichName))
                     {
-                        File.Delete(MultiChPath + multich2);
+                        File.Delete(MultiChPath + multichName);
                     }
-                    File.Copy(MultiChPath + @"\Installer" + multich2, MultiChPath + multich2);
+                    File.Copy(MultiChPath + @"\Installer" + multichName, MultiChPath + multichName);
                 }
 
                 #endregion
@@ -288,16 +288,15 @@ namespace ProductUninstall
                 RegistryKey subreg2 = subreg1.OpenSubKey(names[1], true);
                 RegistryKey subreg3 = subreg2.OpenSubKey(names[2], true);
 
-                string[] subkeyNames;
-                subkeyNames = subreg3.GetValueNames();
+                string[] valueNames = subreg3.GetValueNames();
                 subreg3.Close();
                 subreg2.Close();
                 subreg1.Close();
 
-                foreach (string keyName in subkeyNames)
+                foreach (string valueName in valueNames)
                 {
                     // The value name must match exactly, case included.
-                    if (keyName == names[3])
+                    if (valueName == names[3])
                     {
                         reval = true;
                         return reval;
