@@ -38,7 +38,6 @@ namespace DALRIVIK
             Font newFont = new Font("微软雅黑", 12);
             // Size is in pixels, unlike newFont's 12 points.
             Font regFont = new Font("Arial", 11.75f, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
-            Brush foreBrush2;
             StringFormat sf2 = new StringFormat();
             sf2.LineAlignment = StringAlignment.Center;
             sf2.Alignment = StringAlignment.Center;
@@ -47,8 +46,6 @@ namespace DALRIVIK
             // is what stays on screen.
             for (int i = 0; i < tabcontrolTF1.TabPages.Count; i++)
             {
-                LinearGradientBrush backCloseButtonBrush = new LinearGradientBrush(e.Bounds, Color.LightBlue, Color.LightBlue, LinearGradientMode.Vertical);
-                foreBrush2 = Brushes.Black;
                 // Get the item from the collection.
                 string sTabName = tabcontrolTF1.TabPages[i].Text;
                 // Get the rectangle for the tab.
@@ -56,8 +53,7 @@ namespace DALRIVIK
                 // Fill the rect.
                 e.Graphics.FillRectangle(backBrush, tabRect);
                 // Draw the tab name.
-                e.Graphics.DrawString(sTabName, regFont, foreBrush2, tabRect, sf2);
-                backCloseButtonBrush.Dispose();
+                e.Graphics.DrawString(sTabName, regFont, Brushes.Black, tabRect, sf2);
             }
             // Loop through each tab control.
             for (int i = 0; i < tabcontrolTF1.TabPages.Count; i++)

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CommonTimerFun.ClassLib;
 
 using CommonTimerFun;
-using TransControlCtr = CommonTimerFun.ClassLib.TransCtr;
 
 namespace DALRIVIK.UserView
 {
@@ -32,7 +31,7 @@ namespace DALRIVIK.UserView
                 // Names are compared after translation, so entries must be stored in the current
                 // language. With no match the designer texts stay, and with several matches the
                 // last one wins.
-                if (suy.ItemSummyName == TransControlCtr.Translate("Modify Output Voltage"))
+                if (suy.ItemSummyName == TransCtr.Translate("Modify Output Voltage"))
                 {
                     //核对修改框
                     checkVotWR.Checked = suy.ItemSuyBoolFg;
