@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using CommonTimerFun.ClassLib;
 
 namespace DALRIVIK
 {
@@ -145,7 +146,7 @@ namespace DALRIVIK
         private bool IsMove;
         private bool IsOpenDim;
         private ComboBox[] ComboxInitTimer = new ComboBox[6];
-        private CommonTimerFun.ClassLib.GClassTime GclsTim = new CommonTimerFun.ClassLib.GClassTime();
+        private GClassTime GclsTim = new GClassTime();
 
         /// <summary>
         /// The chart, main window and combo boxes belong to the caller. This dialog only writes to
@@ -1222,58 +1223,58 @@ namespace DALRIVIK
             // Setting Value raises ValueChanged whenever it differs. Each assignment in this
             // method can therefore run a handler that writes the globals, trims the shares,
             // relinks the stages and redraws the chart, before the next line runs.
-            hScrollBarDim1.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1;
-            this.labelDim1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1.ToString() + "%";
-            this.trackBarColdDim1.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1;
-            this.labelColdDimVa1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1.ToString() + "%";
-            this.hScrollBarHoldTim1.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopHoldPercent1;
-            this.labelHoldTim1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopHoldPercent1.ToString() + "%";
+            hScrollBarDim1.Value = GlobalClass.lightLevelPercentage1.Dim1;
+            this.labelDim1.Text = GlobalClass.lightLevelPercentage1.Dim1.ToString() + "%";
+            this.trackBarColdDim1.Value = GlobalClass.lightLevelPercentage1.ColdDim1;
+            this.labelColdDimVa1.Text = GlobalClass.lightLevelPercentage1.ColdDim1.ToString() + "%";
+            this.hScrollBarHoldTim1.Value = GlobalClass.lightLevelPercentage1.StopHoldPercent1;
+            this.labelHoldTim1.Text = GlobalClass.lightLevelPercentage1.StopHoldPercent1.ToString() + "%";
             // The fade value is set after the hold value. The handler fired here can trim the
             // shares that were just loaded.
-            this.hScrollBarFadTim1.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1;
-            this.labelFadTim1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1.ToString() + "%";
+            this.hScrollBarFadTim1.Value = GlobalClass.lightLevelPercentage1.StopFadPercent1;
+            this.labelFadTim1.Text = GlobalClass.lightLevelPercentage1.StopFadPercent1.ToString() + "%";
 
-            hScrollBarDim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2;
-            this.labelDim2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2.ToString() + "%";
-            this.trackBarColdDim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2;
-            this.labelColdDimVa2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2.ToString() + "%";
-            this.hScrollBarHoldTim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2;
-            this.labelHoldTim2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2.ToString() + "%";
-            this.hScrollBarFadTim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2;
-            this.labelFadTim2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2.ToString() + "%";
+            hScrollBarDim2.Value = GlobalClass.lightLevelPercentage2.Dim2;
+            this.labelDim2.Text = GlobalClass.lightLevelPercentage2.Dim2.ToString() + "%";
+            this.trackBarColdDim2.Value = GlobalClass.lightLevelPercentage2.ColdDim2;
+            this.labelColdDimVa2.Text = GlobalClass.lightLevelPercentage2.ColdDim2.ToString() + "%";
+            this.hScrollBarHoldTim2.Value = GlobalClass.lightLevelPercentage2.StopHoldPercent2;
+            this.labelHoldTim2.Text = GlobalClass.lightLevelPercentage2.StopHoldPercent2.ToString() + "%";
+            this.hScrollBarFadTim2.Value = GlobalClass.lightLevelPercentage2.StopFadPercent2;
+            this.labelFadTim2.Text = GlobalClass.lightLevelPercentage2.StopFadPercent2.ToString() + "%";
 
-            hScrollBarDim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3;
-            this.labelDim3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3.ToString() + "%";
-            this.trackBarColdDim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3;
-            this.labelColdDimVa3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3.ToString() + "%";
-            this.hScrollBarHoldTim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3;
-            this.labelHoldTim3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3.ToString() + "%";
-            this.hScrollBarFadTim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3;
-            this.labelFadTim3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3.ToString() + "%";
+            hScrollBarDim3.Value = GlobalClass.lightLevelPercentage3.Dim3;
+            this.labelDim3.Text = GlobalClass.lightLevelPercentage3.Dim3.ToString() + "%";
+            this.trackBarColdDim3.Value = GlobalClass.lightLevelPercentage3.ColdDim3;
+            this.labelColdDimVa3.Text = GlobalClass.lightLevelPercentage3.ColdDim3.ToString() + "%";
+            this.hScrollBarHoldTim3.Value = GlobalClass.lightLevelPercentage3.StopHoldPercent3;
+            this.labelHoldTim3.Text = GlobalClass.lightLevelPercentage3.StopHoldPercent3.ToString() + "%";
+            this.hScrollBarFadTim3.Value = GlobalClass.lightLevelPercentage3.StopFadPercent3;
+            this.labelFadTim3.Text = GlobalClass.lightLevelPercentage3.StopFadPercent3.ToString() + "%";
 
-            hScrollBarDim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4;
-            this.labelDim4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4.ToString() + "%";
-            this.trackBarColdDim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4;
-            this.labelColdDimVa4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4.ToString() + "%";
-            this.hScrollBarHoldTim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4;
-            this.labelHoldTim4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4.ToString() + "%";
-            this.hScrollBarFadTim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4;
-            this.labelFadTim4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4.ToString() + "%";
+            hScrollBarDim4.Value = GlobalClass.lightLevelPercentage4.Dim4;
+            this.labelDim4.Text = GlobalClass.lightLevelPercentage4.Dim4.ToString() + "%";
+            this.trackBarColdDim4.Value = GlobalClass.lightLevelPercentage4.ColdDim4;
+            this.labelColdDimVa4.Text = GlobalClass.lightLevelPercentage4.ColdDim4.ToString() + "%";
+            this.hScrollBarHoldTim4.Value = GlobalClass.lightLevelPercentage4.StopHoldPercent4;
+            this.labelHoldTim4.Text = GlobalClass.lightLevelPercentage4.StopHoldPercent4.ToString() + "%";
+            this.hScrollBarFadTim4.Value = GlobalClass.lightLevelPercentage4.StopFadPercent4;
+            this.labelFadTim4.Text = GlobalClass.lightLevelPercentage4.StopFadPercent4.ToString() + "%";
 
-            hScrollBarDim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5;
-            this.labelDim5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5.ToString() + "%";
-            this.trackBarColdDim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5;
-            this.labelColdDimVa5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5.ToString() + "%";
-            this.hScrollBarHoldTim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5;
-            this.labelHoldTim5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5.ToString() + "%";
-            this.hScrollBarFadTim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5;
-            this.labelFadTim5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5.ToString() + "%";
+            hScrollBarDim5.Value = GlobalClass.lightLevelPercentage5.Dim5;
+            this.labelDim5.Text = GlobalClass.lightLevelPercentage5.Dim5.ToString() + "%";
+            this.trackBarColdDim5.Value = GlobalClass.lightLevelPercentage5.ColdDim5;
+            this.labelColdDimVa5.Text = GlobalClass.lightLevelPercentage5.ColdDim5.ToString() + "%";
+            this.hScrollBarHoldTim5.Value = GlobalClass.lightLevelPercentage5.StopHoldPercent5;
+            this.labelHoldTim5.Text = GlobalClass.lightLevelPercentage5.StopHoldPercent5.ToString() + "%";
+            this.hScrollBarFadTim5.Value = GlobalClass.lightLevelPercentage5.StopFadPercent5;
+            this.labelFadTim5.Text = GlobalClass.lightLevelPercentage5.StopFadPercent5.ToString() + "%";
 
             // Stage 6 has only brightness and cold-white controls.
-            hScrollBarDim6.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6;
-            this.labelDim6.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6.ToString() + "%";
-            this.trackBarColdDim6.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6;
-            this.labelColdDimVa6.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6.ToString() + "%";
+            hScrollBarDim6.Value = GlobalClass.lightLevelPercentage6.Dim6;
+            this.labelDim6.Text = GlobalClass.lightLevelPercentage6.Dim6.ToString() + "%";
+            this.trackBarColdDim6.Value = GlobalClass.lightLevelPercentage6.ColdDim6;
+            this.labelColdDimVa6.Text = GlobalClass.lightLevelPercentage6.ColdDim6.ToString() + "%";
         }
         #endregion
 
@@ -1283,37 +1284,37 @@ namespace DALRIVIK
             // Adds the hold and fade shares of stages 1 to 5. Stage 6 has no hold or fade share,
             // so it never counts toward the total. The chart treats this total as a share of the
             // whole timing span, so it must not go above 100.
-            Sum = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopHoldPercent1 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1 +
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 +
+            Sum = GlobalClass.lightLevelPercentage1.StopHoldPercent1 + GlobalClass.lightLevelPercentage1.StopFadPercent1 +
+            GlobalClass.lightLevelPercentage2.StopHoldPercent2 + GlobalClass.lightLevelPercentage2.StopFadPercent2 +
 
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 +
+            GlobalClass.lightLevelPercentage3.StopHoldPercent3 + GlobalClass.lightLevelPercentage3.StopFadPercent3 +
 
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 +
+            GlobalClass.lightLevelPercentage4.StopHoldPercent4 + GlobalClass.lightLevelPercentage4.StopFadPercent4 +
 
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5;
+            GlobalClass.lightLevelPercentage5.StopHoldPercent5 + GlobalClass.lightLevelPercentage5.StopFadPercent5;
             // Only an overflow is corrected. A total under 100 is left as it is.
             if (Sum > 100)
             {
                 // The excess is taken from the last stage that still has a non-zero hold or fade
                 // share. The check goes from stage 5 back to stage 2, and stage 1 is never trimmed
                 // here. Only one stage is changed on each pass.
-                if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 > 0)
+                if (GlobalClass.lightLevelPercentage5.StopFadPercent5 > 0 || GlobalClass.lightLevelPercentage5.StopHoldPercent5 > 0)
                 {
                     // Within the chosen stage, the fade share is cut first, then the hold share.
                     // For example, with fade 3, hold 10 and a total of 104, the excess of 4 is
                     // more than the fade share, so the hold share drops to 6 and the total becomes
                     // 100.
-                    if ((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5)
+                    if ((Sum - 100) <= GlobalClass.lightLevelPercentage5.StopFadPercent5)
                     {
                         // The whole excess fits in the fade share, so after this the total is
                         // exactly 100.
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage5.StopFadPercent5 -= (Sum - 100);
                     }
-                    else if (((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5))
+                    else if (((Sum - 100) <= GlobalClass.lightLevelPercentage5.StopHoldPercent5))
                     {
                         // The excess is larger than the fade share but fits in the hold share. The
                         // fade share is kept and the total becomes 100.
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage5.StopHoldPercent5 -= (Sum - 100);
                     }
                     else
                     {
@@ -1322,61 +1323,61 @@ namespace DALRIVIK
                         // 100 here. When the trackbars below are set to these new values, their
                         // ValueChanged handlers run this method again and trim the next earlier
                         // stage.
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 - (Sum - 100));
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 = 0;
+                        GlobalClass.lightLevelPercentage5.StopHoldPercent5 = Math.Max(0, GlobalClass.lightLevelPercentage5.StopHoldPercent5 + GlobalClass.lightLevelPercentage5.StopFadPercent5 - (Sum - 100));
+                        GlobalClass.lightLevelPercentage5.StopFadPercent5 = 0;
                     }
                 }
-                else if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 > 0)
+                else if (GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0 || GlobalClass.lightLevelPercentage4.StopHoldPercent4 > 0)
                 {
 
                     // Same rule as for stage 5: cut fade first, then hold, otherwise both.
-                    if ((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4)
+                    if ((Sum - 100) <= GlobalClass.lightLevelPercentage4.StopFadPercent4)
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage4.StopFadPercent4 -= (Sum - 100);
                     }
-                    else if (((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4))
+                    else if (((Sum - 100) <= GlobalClass.lightLevelPercentage4.StopHoldPercent4))
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage4.StopHoldPercent4 -= (Sum - 100);
                     }
                     else
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 - (Sum - 100));
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 = 0;
+                        GlobalClass.lightLevelPercentage4.StopHoldPercent4 = Math.Max(0, GlobalClass.lightLevelPercentage4.StopHoldPercent4 + GlobalClass.lightLevelPercentage4.StopFadPercent4 - (Sum - 100));
+                        GlobalClass.lightLevelPercentage4.StopFadPercent4 = 0;
                     }
                 }
-                else if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 > 0)
+                else if (GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0 || GlobalClass.lightLevelPercentage3.StopHoldPercent3 > 0)
                 {
                     // Same rule as for stage 5: cut fade first, then hold, otherwise both.
-                    if ((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3)
+                    if ((Sum - 100) <= GlobalClass.lightLevelPercentage3.StopFadPercent3)
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage3.StopFadPercent3 -= (Sum - 100);
                     }
-                    else if (((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3))
+                    else if (((Sum - 100) <= GlobalClass.lightLevelPercentage3.StopHoldPercent3))
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage3.StopHoldPercent3 -= (Sum - 100);
                     }
                     else
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 - (Sum - 100));
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 = 0;
+                        GlobalClass.lightLevelPercentage3.StopHoldPercent3 = Math.Max(0, GlobalClass.lightLevelPercentage3.StopHoldPercent3 + GlobalClass.lightLevelPercentage3.StopFadPercent3 - (Sum - 100));
+                        GlobalClass.lightLevelPercentage3.StopFadPercent3 = 0;
                     }
                 }
-                else if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0 || CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 > 0)
+                else if (GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0 || GlobalClass.lightLevelPercentage2.StopHoldPercent2 > 0)
                 {
                     // Stage 2 is the last stage that can be trimmed. If stages 2 to 5 are all
                     // zero, any remaining excess comes from stage 1 alone and is not reduced.
-                    if ((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2)
+                    if ((Sum - 100) <= GlobalClass.lightLevelPercentage2.StopFadPercent2)
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage2.StopFadPercent2 -= (Sum - 100);
                     }
-                    else if (((Sum - 100) <= CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2))
+                    else if (((Sum - 100) <= GlobalClass.lightLevelPercentage2.StopHoldPercent2))
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 -= (Sum - 100);
+                        GlobalClass.lightLevelPercentage2.StopHoldPercent2 -= (Sum - 100);
                     }
                     else
                     {
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 = Math.Max(0, CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 + CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 - (Sum - 100));
-                        CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 = 0;
+                        GlobalClass.lightLevelPercentage2.StopHoldPercent2 = Math.Max(0, GlobalClass.lightLevelPercentage2.StopHoldPercent2 + GlobalClass.lightLevelPercentage2.StopFadPercent2 - (Sum - 100));
+                        GlobalClass.lightLevelPercentage2.StopFadPercent2 = 0;
                     }
                 }
             }
@@ -1385,17 +1386,17 @@ namespace DALRIVIK
             // again. Changed stages re-enter this method through their handlers, which refresh the
             // labels and the chart. The stage 1 controls are not written because this method never
             // changes them.
-            hScrollBarFadTim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2;
-            hScrollBarHoldTim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2;
+            hScrollBarFadTim2.Value = GlobalClass.lightLevelPercentage2.StopFadPercent2;
+            hScrollBarHoldTim2.Value = GlobalClass.lightLevelPercentage2.StopHoldPercent2;
 
-            hScrollBarFadTim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3;
-            hScrollBarHoldTim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3;
+            hScrollBarFadTim3.Value = GlobalClass.lightLevelPercentage3.StopFadPercent3;
+            hScrollBarHoldTim3.Value = GlobalClass.lightLevelPercentage3.StopHoldPercent3;
 
-            hScrollBarFadTim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4;
-            hScrollBarHoldTim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4;
+            hScrollBarFadTim4.Value = GlobalClass.lightLevelPercentage4.StopFadPercent4;
+            hScrollBarHoldTim4.Value = GlobalClass.lightLevelPercentage4.StopHoldPercent4;
 
-            hScrollBarFadTim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5;
-            hScrollBarHoldTim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5;
+            hScrollBarFadTim5.Value = GlobalClass.lightLevelPercentage5.StopFadPercent5;
+            hScrollBarHoldTim5.Value = GlobalClass.lightLevelPercentage5.StopHoldPercent5;
 
             // Moves focus away from the trackbar that raised the event.
             this.groupBox1.Focus();
@@ -1409,45 +1410,45 @@ namespace DALRIVIK
         /// </summary>
         private void SetDim()//梯次比例
         {
-            CommonTimerFun.ClassLib.ClassFuncation.SetEnDim(IsOpenDim, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1, false);
-            CommonTimerFun.ClassLib.ClassFuncation.SetEnDim(IsOpenDim, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2, false);
-            CommonTimerFun.ClassLib.ClassFuncation.SetEnDim(IsOpenDim, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3, false);
-            CommonTimerFun.ClassLib.ClassFuncation.SetEnDim(IsOpenDim, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4, false);
-            CommonTimerFun.ClassLib.ClassFuncation.SetEnDim(IsOpenDim, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5, false);
-            CommonTimerFun.ClassLib.ClassFuncation.SetEnDim(IsOpenDim, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6, false);
+            ClassFuncation.SetEnDim(IsOpenDim, ref GlobalClass.lightLevelPercentage1.Dim1, false);
+            ClassFuncation.SetEnDim(IsOpenDim, ref GlobalClass.lightLevelPercentage2.Dim2, false);
+            ClassFuncation.SetEnDim(IsOpenDim, ref GlobalClass.lightLevelPercentage3.Dim3, false);
+            ClassFuncation.SetEnDim(IsOpenDim, ref GlobalClass.lightLevelPercentage4.Dim4, false);
+            ClassFuncation.SetEnDim(IsOpenDim, ref GlobalClass.lightLevelPercentage5.Dim5, false);
+            ClassFuncation.SetEnDim(IsOpenDim, ref GlobalClass.lightLevelPercentage6.Dim6, false);
             // A stage is linked to the next stage's brightness only when it has a fade share. With
             // a fade share of 0, the two stages are treated independently. The pairs are handled
             // in order from stage 1 to stage 5, so a change made to one pair carries into the next
             // one.
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1 > 0)
+            if (GlobalClass.lightLevelPercentage1.StopFadPercent1 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage1.Dim1, ref GlobalClass.lightLevelPercentage2.Dim2);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0)
+            if (GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage2.Dim2, ref GlobalClass.lightLevelPercentage3.Dim3);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0)
+            if (GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage3.Dim3, ref GlobalClass.lightLevelPercentage4.Dim4);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0)
+            if (GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage4.Dim4, ref GlobalClass.lightLevelPercentage5.Dim5);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 > 0)
+            if (GlobalClass.lightLevelPercentage5.StopFadPercent5 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage5.Dim5, ref GlobalClass.lightLevelPercentage6.Dim6);
             }
             // Setting a trackbar to a new value raises its ValueChanged handler, which calls
             // SetDim again. The recursion stops once no value changes. The values must stay within
             // 0 to 100, or the TrackBar throws.
-            hScrollBarDim1.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1;
-            hScrollBarDim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2;
-            hScrollBarDim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3;
-            hScrollBarDim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4;
-            hScrollBarDim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5;
-            hScrollBarDim6.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6;
+            hScrollBarDim1.Value = GlobalClass.lightLevelPercentage1.Dim1;
+            hScrollBarDim2.Value = GlobalClass.lightLevelPercentage2.Dim2;
+            hScrollBarDim3.Value = GlobalClass.lightLevelPercentage3.Dim3;
+            hScrollBarDim4.Value = GlobalClass.lightLevelPercentage4.Dim4;
+            hScrollBarDim5.Value = GlobalClass.lightLevelPercentage5.Dim5;
+            hScrollBarDim6.Value = GlobalClass.lightLevelPercentage6.Dim6;
             this.groupBox1.Focus();
         }
         /// <summary>
@@ -1457,35 +1458,35 @@ namespace DALRIVIK
         private void SetLimtColdDim()//梯次比例
         {
             // As with brightness, only a non-zero fade share links stage n to stage n+1.
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1 > 0)
+            if (GlobalClass.lightLevelPercentage1.StopFadPercent1 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage1.ColdDim1, ref GlobalClass.lightLevelPercentage2.ColdDim2);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0)
+            if (GlobalClass.lightLevelPercentage2.StopFadPercent2 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage2.ColdDim2, ref GlobalClass.lightLevelPercentage3.ColdDim3);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0)
+            if (GlobalClass.lightLevelPercentage3.StopFadPercent3 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage3.ColdDim3, ref GlobalClass.lightLevelPercentage4.ColdDim4);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0)
+            if (GlobalClass.lightLevelPercentage4.StopFadPercent4 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage4.ColdDim4, ref GlobalClass.lightLevelPercentage5.ColdDim5);
             }
-            if (CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 > 0)
+            if (GlobalClass.lightLevelPercentage5.StopFadPercent5 > 0)
             {
-                CommonTimerFun.ClassLib.ClassFuncation.SetgradualDim(ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6);
+                ClassFuncation.SetgradualDim(ref GlobalClass.lightLevelPercentage5.ColdDim5, ref GlobalClass.lightLevelPercentage6.ColdDim6);
             }
             // Pushes the possibly adjusted cold-white values back to their trackbars. A changed
             // value raises that trackbar's handler, which calls this method again until nothing
             // changes.
-            trackBarColdDim1.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1;
-            trackBarColdDim2.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2;
-            trackBarColdDim3.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3;
-            trackBarColdDim4.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4;
-            trackBarColdDim5.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5;
-            trackBarColdDim6.Value = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6;
+            trackBarColdDim1.Value = GlobalClass.lightLevelPercentage1.ColdDim1;
+            trackBarColdDim2.Value = GlobalClass.lightLevelPercentage2.ColdDim2;
+            trackBarColdDim3.Value = GlobalClass.lightLevelPercentage3.ColdDim3;
+            trackBarColdDim4.Value = GlobalClass.lightLevelPercentage4.ColdDim4;
+            trackBarColdDim5.Value = GlobalClass.lightLevelPercentage5.ColdDim5;
+            trackBarColdDim6.Value = GlobalClass.lightLevelPercentage6.ColdDim6;
             this.groupBox1.Focus();
         }
         #endregion
@@ -1496,15 +1497,15 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarDim1_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1 = hScrollBarDim1.Value;
-            this.labelDim1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1.ToString() + "%";
+            GlobalClass.lightLevelPercentage1.Dim1 = hScrollBarDim1.Value;
+            this.labelDim1.Text = GlobalClass.lightLevelPercentage1.Dim1.ToString() + "%";
             // SetDim may change this or the neighbouring stages. After it runs, the cold-white
             // share is limited against the new brightness.
             SetDim();
             // LimitColdDim gets both the trackbar and the global value by ref, so it can change
             // the control and the stored share together.
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1, ref trackBarColdDim1, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1);
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage1.Dim1, ref trackBarColdDim1, ref GlobalClass.lightLevelPercentage1.ColdDim1);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1514,10 +1515,10 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarHoldTim1_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopHoldPercent1 = hScrollBarHoldTim1.Value;
-            this.labelHoldTim1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopHoldPercent1.ToString() + "%";
+            GlobalClass.lightLevelPercentage1.StopHoldPercent1 = hScrollBarHoldTim1.Value;
+            this.labelHoldTim1.Text = GlobalClass.lightLevelPercentage1.StopHoldPercent1.ToString() + "%";
             DrawChartLevel2();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1526,26 +1527,26 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarFadTim1_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1 = hScrollBarFadTim1.Value;
-            this.labelFadTim1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.StopFadPercent1.ToString() + "%";
+            GlobalClass.lightLevelPercentage1.StopFadPercent1 = hScrollBarFadTim1.Value;
+            this.labelFadTim1.Text = GlobalClass.lightLevelPercentage1.StopFadPercent1.ToString() + "%";
             DrawChartLevel2();
             SetDim();
             // The cold-white shares follow the fade links only in colour-temperature mode.
             // Otherwise their controls are hidden.
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 SetLimtColdDim();
             }
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void hScrollBarDim2_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2 = hScrollBarDim2.Value;
-            this.labelDim2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2.ToString() + "%";
+            GlobalClass.lightLevelPercentage2.Dim2 = hScrollBarDim2.Value;
+            this.labelDim2.Text = GlobalClass.lightLevelPercentage2.Dim2.ToString() + "%";
             SetDim();
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2, ref trackBarColdDim2, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2);
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage2.Dim2, ref trackBarColdDim2, ref GlobalClass.lightLevelPercentage2.ColdDim2);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1554,10 +1555,10 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarHoldTim2_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2 = hScrollBarHoldTim2.Value;
+            GlobalClass.lightLevelPercentage2.StopHoldPercent2 = hScrollBarHoldTim2.Value;
             DrawChartLevel2();
-            this.labelHoldTim2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopHoldPercent2.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelHoldTim2.Text = GlobalClass.lightLevelPercentage2.StopHoldPercent2.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1567,24 +1568,24 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarFadTim2_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2 = hScrollBarFadTim2.Value;
+            GlobalClass.lightLevelPercentage2.StopFadPercent2 = hScrollBarFadTim2.Value;
             DrawChartLevel2();
             SetDim();
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 SetLimtColdDim();
             }
-            this.labelFadTim2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.StopFadPercent2.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelFadTim2.Text = GlobalClass.lightLevelPercentage2.StopFadPercent2.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void hScrollBarDim3_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3 = hScrollBarDim3.Value;
-            this.labelDim3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3.ToString() + "%";
+            GlobalClass.lightLevelPercentage3.Dim3 = hScrollBarDim3.Value;
+            this.labelDim3.Text = GlobalClass.lightLevelPercentage3.Dim3.ToString() + "%";
             SetDim();
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3, ref trackBarColdDim3, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3);
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage3.Dim3, ref trackBarColdDim3, ref GlobalClass.lightLevelPercentage3.ColdDim3);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1592,10 +1593,10 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarHoldTim3_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3 = hScrollBarHoldTim3.Value;
+            GlobalClass.lightLevelPercentage3.StopHoldPercent3 = hScrollBarHoldTim3.Value;
             DrawChartLevel2();
-            this.labelHoldTim3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopHoldPercent3.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelHoldTim3.Text = GlobalClass.lightLevelPercentage3.StopHoldPercent3.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1604,24 +1605,24 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarFadTim3_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3 = hScrollBarFadTim3.Value;
+            GlobalClass.lightLevelPercentage3.StopFadPercent3 = hScrollBarFadTim3.Value;
             DrawChartLevel2();
             SetDim();
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 SetLimtColdDim();
             }
-            this.labelFadTim3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.StopFadPercent3.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelFadTim3.Text = GlobalClass.lightLevelPercentage3.StopFadPercent3.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void hScrollBarDim4_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4 = hScrollBarDim4.Value;
-            this.labelDim4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4.ToString() + "%";
+            GlobalClass.lightLevelPercentage4.Dim4 = hScrollBarDim4.Value;
+            this.labelDim4.Text = GlobalClass.lightLevelPercentage4.Dim4.ToString() + "%";
             SetDim();
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4, ref trackBarColdDim4, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4);
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage4.Dim4, ref trackBarColdDim4, ref GlobalClass.lightLevelPercentage4.ColdDim4);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1629,10 +1630,10 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarHoldTim4_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4 = hScrollBarHoldTim4.Value;
+            GlobalClass.lightLevelPercentage4.StopHoldPercent4 = hScrollBarHoldTim4.Value;
             DrawChartLevel2();
-            this.labelHoldTim4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopHoldPercent4.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelHoldTim4.Text = GlobalClass.lightLevelPercentage4.StopHoldPercent4.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1641,24 +1642,24 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarFadTim4_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4 = hScrollBarFadTim4.Value;
+            GlobalClass.lightLevelPercentage4.StopFadPercent4 = hScrollBarFadTim4.Value;
             DrawChartLevel2();
             SetDim();
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 SetLimtColdDim();
             }
-            this.labelFadTim4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.StopFadPercent4.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelFadTim4.Text = GlobalClass.lightLevelPercentage4.StopFadPercent4.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void hScrollBarDim5_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5 = hScrollBarDim5.Value;
-            this.labelDim5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5.ToString() + "%";
+            GlobalClass.lightLevelPercentage5.Dim5 = hScrollBarDim5.Value;
+            this.labelDim5.Text = GlobalClass.lightLevelPercentage5.Dim5.ToString() + "%";
             SetDim();
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5, ref trackBarColdDim5, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5);
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage5.Dim5, ref trackBarColdDim5, ref GlobalClass.lightLevelPercentage5.ColdDim5);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1667,10 +1668,10 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarHoldTim5_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5 = hScrollBarHoldTim5.Value;
+            GlobalClass.lightLevelPercentage5.StopHoldPercent5 = hScrollBarHoldTim5.Value;
             DrawChartLevel2();
-            this.labelHoldTim5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopHoldPercent5.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelHoldTim5.Text = GlobalClass.lightLevelPercentage5.StopHoldPercent5.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1679,15 +1680,15 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarFadTim5_ValueChanged(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5 = hScrollBarFadTim5.Value;
+            GlobalClass.lightLevelPercentage5.StopFadPercent5 = hScrollBarFadTim5.Value;
             DrawChartLevel2();
             SetDim();
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 SetLimtColdDim();
             }
-            this.labelFadTim5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.StopFadPercent5.ToString() + "%";
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            this.labelFadTim5.Text = GlobalClass.lightLevelPercentage5.StopFadPercent5.ToString() + "%";
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -1695,11 +1696,11 @@ namespace DALRIVIK
         /// </summary>
         private void hScrollBarDim6_Scroll(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6 = hScrollBarDim6.Value;
-            this.labelDim6.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6.ToString() + "%";
+            GlobalClass.lightLevelPercentage6.Dim6 = hScrollBarDim6.Value;
+            this.labelDim6.Text = GlobalClass.lightLevelPercentage6.Dim6.ToString() + "%";
             SetDim();
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6, ref trackBarColdDim6, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6);
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage6.Dim6, ref trackBarColdDim6, ref GlobalClass.lightLevelPercentage6.ColdDim6);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
         /// <summary>
         /// Keeps the main window beside this dialog, 30 pixels to the right. IsMove stays false
@@ -1721,9 +1722,9 @@ namespace DALRIVIK
         /// </summary>
         private void toolStripButtonPerDefault_Click(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.ClassPercentageTime.SettingPercentagefaultValue();
+            ClassPercentageTime.SettingPercentagefaultValue();
             // Index 6 is written only in colour-temperature mode.
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 ComboxInitTimer[6].Text = "100";
             }
@@ -1756,12 +1757,12 @@ namespace DALRIVIK
         /// </summary>
         private void toolStripButton1_Click(object sender, System.EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1 = 100;
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2 = 100;
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3 = 100;
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4 = 100;
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5 = 100;
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6 = 100;
+            GlobalClass.lightLevelPercentage1.Dim1 = 100;
+            GlobalClass.lightLevelPercentage2.Dim2 = 100;
+            GlobalClass.lightLevelPercentage3.Dim3 = 100;
+            GlobalClass.lightLevelPercentage4.Dim4 = 100;
+            GlobalClass.lightLevelPercentage5.Dim5 = 100;
+            GlobalClass.lightLevelPercentage6.Dim6 = 100;
             Init();
         }
 
@@ -1778,7 +1779,7 @@ namespace DALRIVIK
             IsMove = true;
             // The tooltip is picked at run time between the two language strings, based on the
             // library's language setting.
-            this.toolStripButtonPerDefault.ToolTipText = CommonTimerFun.ClassLib.TransCtr.ReturnString(
+            this.toolStripButtonPerDefault.ToolTipText = TransCtr.ReturnString(
             "Restore the default settings", "默认曲线设置");
             // The layout is chosen last, after the values are loaded, because it only moves and
             // shows controls.
@@ -1792,7 +1793,7 @@ namespace DALRIVIK
         /// </summary>
         private void SetColorTempUI()
         {
-            if (CommonTimerFun.ClassLib.GlobalClass.ColorSgFg)
+            if (GlobalClass.ColorSgFg)
             {
                 // This layout has five groups of 117 pixels plus one of 74, stacked 118 pixels
                 // apart from y 25.
@@ -2138,49 +2139,49 @@ namespace DALRIVIK
         /// </summary>
         private void trackBarColdDim1_ValueChanged(object sender, EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1 = trackBarColdDim1.Value;
-            this.labelColdDimVa1.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1.ToString() + "%";
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.Dim1, ref trackBarColdDim1, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage1.ColdDim1);
+            GlobalClass.lightLevelPercentage1.ColdDim1 = trackBarColdDim1.Value;
+            this.labelColdDimVa1.Text = GlobalClass.lightLevelPercentage1.ColdDim1.ToString() + "%";
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage1.Dim1, ref trackBarColdDim1, ref GlobalClass.lightLevelPercentage1.ColdDim1);
             // After the limit, the fade links are applied to the cold-white shares, then the chart
             // is redrawn.
             SetLimtColdDim();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void trackBarColdDim2_ValueChanged(object sender, EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2 = trackBarColdDim2.Value;
-            this.labelColdDimVa2.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2.ToString() + "%";
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.Dim2, ref trackBarColdDim2, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage2.ColdDim2);
+            GlobalClass.lightLevelPercentage2.ColdDim2 = trackBarColdDim2.Value;
+            this.labelColdDimVa2.Text = GlobalClass.lightLevelPercentage2.ColdDim2.ToString() + "%";
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage2.Dim2, ref trackBarColdDim2, ref GlobalClass.lightLevelPercentage2.ColdDim2);
             SetLimtColdDim();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void trackBarColdDim3_ValueChanged(object sender, EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3 = trackBarColdDim3.Value;
-            this.labelColdDimVa3.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3.ToString() + "%";
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.Dim3, ref trackBarColdDim3, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage3.ColdDim3);
+            GlobalClass.lightLevelPercentage3.ColdDim3 = trackBarColdDim3.Value;
+            this.labelColdDimVa3.Text = GlobalClass.lightLevelPercentage3.ColdDim3.ToString() + "%";
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage3.Dim3, ref trackBarColdDim3, ref GlobalClass.lightLevelPercentage3.ColdDim3);
             SetLimtColdDim();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void trackBarColdDim4_ValueChanged(object sender, EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4 = trackBarColdDim4.Value;
-            this.labelColdDimVa4.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4.ToString() + "%";
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.Dim4, ref trackBarColdDim4, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage4.ColdDim4);
+            GlobalClass.lightLevelPercentage4.ColdDim4 = trackBarColdDim4.Value;
+            this.labelColdDimVa4.Text = GlobalClass.lightLevelPercentage4.ColdDim4.ToString() + "%";
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage4.Dim4, ref trackBarColdDim4, ref GlobalClass.lightLevelPercentage4.ColdDim4);
             SetLimtColdDim();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         private void trackBarColdDim5_ValueChanged(object sender, EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5 = trackBarColdDim5.Value;
-            this.labelColdDimVa5.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5.ToString() + "%";
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.Dim5, ref trackBarColdDim5, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage5.ColdDim5);
+            GlobalClass.lightLevelPercentage5.ColdDim5 = trackBarColdDim5.Value;
+            this.labelColdDimVa5.Text = GlobalClass.lightLevelPercentage5.ColdDim5.ToString() + "%";
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage5.Dim5, ref trackBarColdDim5, ref GlobalClass.lightLevelPercentage5.ColdDim5);
             SetLimtColdDim();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
 
         /// <summary>
@@ -2189,11 +2190,11 @@ namespace DALRIVIK
         /// </summary>
         private void trackBarColdDim6_ValueChanged(object sender, EventArgs e)
         {
-            CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6 = trackBarColdDim6.Value;
-            this.labelColdDimVa6.Text = CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6.ToString() + "%";
-            GclsTim.LimitColdDim(CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.Dim6, ref trackBarColdDim6, ref CommonTimerFun.ClassLib.GlobalClass.lightLevelPercentage6.ColdDim6);
+            GlobalClass.lightLevelPercentage6.ColdDim6 = trackBarColdDim6.Value;
+            this.labelColdDimVa6.Text = GlobalClass.lightLevelPercentage6.ColdDim6.ToString() + "%";
+            GclsTim.LimitColdDim(GlobalClass.lightLevelPercentage6.Dim6, ref trackBarColdDim6, ref GlobalClass.lightLevelPercentage6.ColdDim6);
             SetLimtColdDim();
-            CommonTimerFun.ClassLib.ClassPercentageTime.DarwChartPercentageTimer(chartTim);
+            ClassPercentageTime.DarwChartPercentageTimer(chartTim);
         }
     }
 }
