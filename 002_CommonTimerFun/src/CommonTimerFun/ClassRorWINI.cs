@@ -21,6 +21,6 @@ namespace CommonTimerFun
         /// </summary>
         [DllImport("kernel32")]
         public static extern uint GetPrivateProfileString(string section, string KeyName,
-           string dealfValue, StringBuilder sb, int size, string file);
+           string defaultValue, StringBuilder sb, int size, string file);
     }
 }

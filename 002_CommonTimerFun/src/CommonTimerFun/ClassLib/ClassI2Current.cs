@@ -458,17 +458,17 @@ namespace CommonTimerFun.ClassLib
 
                     currentTxt = dt.Rows[0]["MaxCurrent"].ToString();
                     double nowMaxVot = Convert.ToDouble(comMaxVot.Text);
-                    int temp1 = 1;
+                    int seriesIndex = 1;
                     // Channel 1 reads its maximum voltage from series 3; the others use series 1.
                     if (channel == 1)
                     {
-                        temp1 = 3;
+                        seriesIndex = 3;
                     }
-                    if (chartcur.Series[temp1].Points.Count > 0)
+                    if (chartcur.Series[seriesIndex].Points.Count > 0)
                     {
                         // The first plotted point overrides the table voltage, rounded down to 0.1
                         // after adding 0.005.
-                        nowMaxVot = chartcur.Series[temp1].Points[0].YValues[0] + 0.005;
+                        nowMaxVot = chartcur.Series[seriesIndex].Points[0].YValues[0] + 0.005;
                         nowMaxVot = Math.Floor(nowMaxVot * 10) / 10;
                     }
                     uMaxVot = nowMaxVot.ToString("0.0");
@@ -584,10 +584,10 @@ namespace CommonTimerFun.ClassLib
 
                     currentTxt = dt.Rows[0]["MaxCurValue"].ToString();
                     double nowMaxVot = VMaxValue;
-                    int temp1 = 1;
-                    if (chartcur.Series[temp1].Points.Count > 0)
+                    int seriesIndex = 1;
+                    if (chartcur.Series[seriesIndex].Points.Count > 0)
                     {
-                        nowMaxVot = chartcur.Series[temp1].Points[0].YValues[0] + 0.005;
+                        nowMaxVot = chartcur.Series[seriesIndex].Points[0].YValues[0] + 0.005;
                         nowMaxVot = Math.Floor(nowMaxVot * 10) / 10;
                     }
                     uMaxVot = nowMaxVot.ToString("0.0");

@@ -131,19 +131,19 @@ namespace CommonTimerFun.ClassLib
                     chart3.Series[2].Points.AddXY(CurrentStr * 1.0 * NearY / 100, VoltageStr * 1.0 * DropPercen / 100);
                 }
 
-                double I1char5333_Mach = Convert.ToDouble(VoltageStr * 1.0 * DropPercen / 100);
-                double I1char8009_Mach = Convert.ToDouble(VoltageStr * 1.0 * SmallPercent / 100);
+                double DropVoltage = VoltageStr * 1.0 * DropPercen / 100;
+                double SmallVoltage = VoltageStr * 1.0 * SmallPercent / 100;
 
-                chart3.Series[2].Points.AddXY(CurrentStr, I1char5333_Mach);
+                chart3.Series[2].Points.AddXY(CurrentStr, DropVoltage);
                 // When the SmallPercent voltage is below the drop voltage, its point is left out
                 // and bHors moves the label index.
-                if (I1char8009_Mach < I1char5333_Mach)//最后一部分电压小于拐点部分的坐标Y
+                if (SmallVoltage < DropVoltage)//最后一部分电压小于拐点部分的坐标Y
                 {
                     bHors = true;
                 }
                 else
                 {
-                    chart3.Series[2].Points.AddXY(CurrentStr, I1char8009_Mach);
+                    chart3.Series[2].Points.AddXY(CurrentStr, SmallVoltage);
                 }
 
                 RedLineDraw(ref chart3, 1, VoltageStr, CurrentStr, InputCurrent, LargePercent, SmallPercent, DropPercen, NearY, OffsetPercent, InflectPoint, FullLoad, DropInfect);
@@ -278,15 +278,15 @@ namespace CommonTimerFun.ClassLib
                                 chartCur.Series[index].Points.AddXY(Xtemp, Ytemp);
                             }
                         }
-                        double YP1otNewLoad = VoltageStr * 1.0 * iDrop / 100;
-                        if (YP1otNewLoad <= YNewLoad)
+                        double YPlotNewLoad = VoltageStr * 1.0 * iDrop / 100;
+                        if (YPlotNewLoad <= YNewLoad)
                         {
-                            YP1otNewLoad = YNewLoad;
+                            YPlotNewLoad = YNewLoad;
                         }
 
-                        double XP1otNewLoad = (double)(FullLoad * CurrentStr * InflectPoint / (iDrop * 100));
+                        double XPlotNewLoad = FullLoad * CurrentStr * InflectPoint / (iDrop * 100);
 
-                        chartCur.Series[index].Points.AddXY(XP1otNewLoad, YP1otNewLoad);
+                        chartCur.Series[index].Points.AddXY(XPlotNewLoad, YPlotNewLoad);
 
                         chartCur.Series[index].Points.AddXY(InputCurrent, YNewLoad);
                     }

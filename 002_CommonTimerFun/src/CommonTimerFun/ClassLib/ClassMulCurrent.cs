@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using CommonDB;
 using System.Data;
-using CommonControl = CommonClassGrp;
+using ClassControl = CommonClassGrp.CommonClass;
 
 namespace CommonTimerFun.ClassLib
 {
@@ -72,7 +72,7 @@ namespace CommonTimerFun.ClassLib
                 // For the "ALL" client only the upper bound of 100 is enforced, so the percentage
                 // may fall below minCur. Setting Value below Minimum then throws, and the catch
                 // reports it as invalid input.
-                if (CommonControl.CommonClass.ISClient.ToUpper() == "ALL")
+                if (ClassControl.ISClient.ToUpper() == "ALL")
                 {
                     if (iCurPercent>100)
                     {                        
