@@ -12,7 +12,7 @@ namespace CommonTimerFun {
         /// Encodes the six global step levels and five hold and fade times as a hex string for the
         /// driver.
         /// </summary>
-        public static string TradtionalTime(int falg) {
+        public static string TradtionalTime(int flag) {
             string itemValue = "";
             // Hold time is packed into one byte as quarter hours: hours*4 + minutes/15. For
             // example, 3 h 15 min gives 13, written as "0d". Minutes that are not a multiple of 15
