@@ -1638,13 +1638,13 @@ namespace TDD_ANPNProgramme
             if ((Math.Abs (ldimPercent-Data)>1))//由于驱动的舍位处理，导致比较结果的时候不相等
             {
                 ErrStr = TransCtr.Translate("Response error(Dimming)");
-                return (int)ldimPercent;
+                return ldimPercent;
             }
             else
             {
                 // On success the stored percentage is returned, not the recomputed one, so a level
                 // written as 50 reads back as 50.
-                Data = (int)ldimPercent;
+                Data = ldimPercent;
             }
             return Data;
         }
@@ -2283,9 +2283,7 @@ namespace TDD_ANPNProgramme
                 lVMAX = 255;
             }
             int lVMIN =(int)Math.Round(cVMIN*25.5,0,MidpointRounding.AwayFromZero);
-            int lPWMIN = cPWMMIN;
-            int lPWMAX = cPWMMAX;
-            XYAxisData = lVMAX.ToString("X").PadLeft(2, '0') + lVMIN.ToString("X").PadLeft(2, '0') + lPWMAX.ToString("X").PadLeft(2, '0')+lPWMIN.ToString("X").PadLeft(2, '0');
+            XYAxisData = lVMAX.ToString("X").PadLeft(2, '0') + lVMIN.ToString("X").PadLeft(2, '0') + cPWMMAX.ToString("X").PadLeft(2, '0')+cPWMMIN.ToString("X").PadLeft(2, '0');
             return XYAxisData;
         }
         /// <summary>
@@ -2494,7 +2492,7 @@ namespace TDD_ANPNProgramme
         /// 写入传统调光模式下的参数，需指定具体的调光值及持续时间
         ///DimValue*Levels(X)+TimeMS+TimeXS,时间不写为00
         /// </summary>
-        private string TradtionalTime(int falg)
+        private string TradtionalTime(int flag)
         {
             string TradtionalStr = "";
             string TimeHold1 = Convert.ToString(Convert.ToInt16(ClassLib.GlobalClass.lightLevel1.HoldtimeH1) * 4 + Convert.ToInt16(ClassLib.GlobalClass.lightLevel1.HoldtimeM1) / 15, 16).PadLeft(2, '0');
