@@ -85,8 +85,7 @@ namespace DALRIVIK
                     {
                         // The track bar value is used, not the text, so an over-range text entry
                         // is not seen here. "X2" turns 200 into "C8" and 5 into "05".
-                        short uDimLev = Convert.ToInt16(trackBarExCH1Power.Value);
-                        uTmpValue = uDimLev.ToString("X2");
+                        uTmpValue = trackBarExCH1Power.Value.ToString("X2");
                     }
                     else
                     {
@@ -102,8 +101,7 @@ namespace DALRIVIK
                 {
                     if (checkBxEnCH2Power.Checked)
                     {
-                        short uDimLev = Convert.ToInt16(trackBarExCH2Power.Value);
-                        uTmpValue = uDimLev.ToString("X2");
+                        uTmpValue = trackBarExCH2Power.Value.ToString("X2");
                     }
                     else
                     {
@@ -115,8 +113,7 @@ namespace DALRIVIK
                 {
                     if (checkBxEnCH3Power.Checked)
                     {
-                        short uDimLev = Convert.ToInt16(trackBarExCH3Power.Value);
-                        uTmpValue = uDimLev.ToString("X2");
+                        uTmpValue = trackBarExCH3Power.Value.ToString("X2");
                     }
                     else
                     {
@@ -210,17 +207,17 @@ namespace DALRIVIK
         }
         private void trackBarExCH1Power_ValueChanged(object sender, EventArgs e)
         {
-            textBxCH1PowerOnLevel.Text = Convert.ToInt16(trackBarExCH1Power.Value).ToString();
+            textBxCH1PowerOnLevel.Text = trackBarExCH1Power.Value.ToString();
         }
 
         private void trackBarExCH2Power_ValueChanged(object sender, EventArgs e)
         {
-            textBxCH2PowerOnLevel.Text = Convert.ToInt16(trackBarExCH2Power.Value).ToString();
+            textBxCH2PowerOnLevel.Text = trackBarExCH2Power.Value.ToString();
         }
 
         private void trackBarExCH3Power_ValueChanged(object sender, EventArgs e)
         {
-            textBxCH3PowerOnLevel.Text = Convert.ToInt16(trackBarExCH3Power.Value).ToString();
+            textBxCH3PowerOnLevel.Text = trackBarExCH3Power.Value.ToString();
         }
 
         private void textBxCH1PowerOnLevel_TextChanged(object sender, EventArgs e)
@@ -400,8 +397,7 @@ namespace DALRIVIK
                     {
                         // The track bar value is saved, not the text, so the saved value stays
                         // within 0..200.
-                        int uVal = trackBarExCH1Power.Value;
-                        uTmpValue = uVal.ToString();
+                        uTmpValue = trackBarExCH1Power.Value.ToString();
                     }
                 }
                 else if (i == 2)
@@ -409,8 +405,7 @@ namespace DALRIVIK
                     if (!checkBxEnCH2Power.Checked) { uTmpValue = "255"; }
                     else
                     {
-                        int uVal = trackBarExCH2Power.Value;
-                        uTmpValue = uVal.ToString();
+                        uTmpValue = trackBarExCH2Power.Value.ToString();
                     }
                 }
                 else
