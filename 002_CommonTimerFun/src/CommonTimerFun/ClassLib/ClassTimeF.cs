@@ -104,9 +104,9 @@ namespace CommonTimerFun.ClassLib
                 // by that same count.
                 while (day <= endDay)
                 {
-                    // Julian centuries start from this value. The 0.5 terms cancel and the zone
-                    // shifts local midnight to UTC, so zone 8 subtracts a third of a day.
-                    var dayTime = 0.5 + day - 0.5 - 1.0 - TimeZone / 24.0;
+                    // Julian centuries start from this value. The zone shifts local midnight to
+                    // UTC, so zone 8 subtracts a third of a day.
+                    var dayTime = day - 1.0 - TimeZone / 24.0;
                     var centuries = (dayTime - 36525.0) / 36525.0;
                     var meanLongitude = (280.46646 + 36000.76983 * centuries + 0.0003032 * Math.Pow(centuries, 2.0)) % 360.0;
                     var degToRad = 0.017453292519943295;
@@ -168,7 +168,7 @@ namespace CommonTimerFun.ClassLib
             var minute = uMinute;
             if ((minute >= 0.0) && (minute < 15.0))
             {
-                minute = ((minute - 0.0) < (15.0 - minute)) ? 0.0 : 15.0;
+                minute = (minute < (15.0 - minute)) ? 0.0 : 15.0;
             }
             else if ((minute >= 15.0) && (minute < 30.0))
             {
