@@ -109,7 +109,7 @@ namespace CommonTimerFun.ClassLib
                     var dayTime = day - 1.0 - TimeZone / 24.0;
                     var centuries = (dayTime - 36525.0) / 36525.0;
                     var meanLongitude = (280.46646 + 36000.76983 * centuries + 0.0003032 * Math.Pow(centuries, 2.0)) % 360.0;
-                    var degToRad = 0.017453292519943295;
+                    var degToRad = Math.PI / 180.0;
                     var omega = 125.04 - 1934.136 * centuries;
                     var meanAnomaly = (357.52911 + 35999.05029 * centuries - 0.0001537 * Math.Pow(centuries, 2.0)) % 360.0;
                     var meanObliquity = ((23.43929111 - 0.013004167 * centuries) - (1.63889E-07 * Math.Pow(centuries, 2.0))) + (5.03611E-07 * Math.Pow(centuries, 3.0));
