@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Text;
-using System.Drawing.Drawing2D;
 using CommonDB;
 namespace DALRIVIK
 {
